@@ -322,102 +322,102 @@ public class BenzovozCars : MonoBehaviour {
 	/// </summary>
 	void OnTriggerExit(Collider other){
 		if (other.gameObject.tag == "Car6") {
-			car1.zvuk_zapravka.gameObject.SetActive(false);
+			car1.AZSsound.gameObject.SetActive(false);
 			car1.zapravka = false;
 			car1.enabled = false;
 		}
 		if (other.gameObject.tag == "Car17") {
-			car2.zvuk_zapravka.gameObject.SetActive(false);
+			car2.AZSsound.gameObject.SetActive(false);
 			car2.zapravka = false;
 			car2.enabled = false;
 		}
 		if (other.gameObject.tag == "Car3") {
-			car3.zvuk_zapravka.gameObject.SetActive(false);
+			car3.AZSsound.gameObject.SetActive(false);
 			car3.zapravka = false;
 			car3.enabled = false;
 		}
 		if (other.gameObject.tag == "Car13") {
-			car4.zvuk_zapravka.gameObject.SetActive(false);
+			car4.AZSsound.gameObject.SetActive(false);
 			car4.zapravka = false;
 			car4.enabled = false;
 		}
 		if (other.gameObject.tag == "Car12") {
-			car5.zvuk_zapravka.gameObject.SetActive(false);
+			car5.AZSsound.gameObject.SetActive(false);
 			car5.zapravka = false;
 			car5.enabled = false;
 		}
 		if (other.gameObject.tag == "Car7") {
-			car6.zvuk_zapravka.gameObject.SetActive(false);
+			car6.AZSsound.gameObject.SetActive(false);
 			car6.zapravka = false;
 			car6.enabled = false;
 		}
 		if (other.gameObject.tag == "Car15") {
-			car7.zvuk_zapravka.gameObject.SetActive(false);
+			car7.AZSsound.gameObject.SetActive(false);
 			car7.zapravka = false;
 			car7.enabled = false;
 		}
 		if (other.gameObject.tag == "Car18") {
-			car8.zvuk_zapravka.gameObject.SetActive(false);
+			car8.AZSsound.gameObject.SetActive(false);
 			car8.zapravka = false;
 			car8.enabled = false;
 		}
 		if (other.gameObject.tag == "Car5") {
-			car9.zvuk_zapravka.gameObject.SetActive(false);
+			car9.AZSsound.gameObject.SetActive(false);
 			car9.zapravka = false;
 			car9.enabled = false;
 		}
 		if (other.gameObject.tag == "Car19") {
-			car10.zvuk_zapravka.gameObject.SetActive(false);
+			car10.AZSsound.gameObject.SetActive(false);
 			car10.zapravka = false;
 			car10.enabled = false;
 		}
 		if (other.gameObject.tag == "Car2") {
-			car11.zvuk_zapravka.gameObject.SetActive(false);
+			car11.AZSsound.gameObject.SetActive(false);
 			car11.zapravka = false;
 			car11.enabled = false;
 		}
 		if (other.gameObject.tag == "Car1") {
-			car12.zvuk_zapravka.gameObject.SetActive(false);
+			car12.AZSsound.gameObject.SetActive(false);
 			car12.zapravka = false;
 			car12.enabled = false;
 		}
 		if (other.gameObject.tag == "Car8") {
-			car13.zvuk_zapravka.gameObject.SetActive(false);
+			car13.AZSsound.gameObject.SetActive(false);
 			car13.zapravka = false;
 			car13.enabled = false;
 		}
 		if (other.gameObject.tag == "Car4") {
-			car14.zvuk_zapravka.gameObject.SetActive(false);
+			car14.AZSsound.gameObject.SetActive(false);
 			car14.zapravka = false;
 			car14.enabled = false;
 		}
 		if (other.gameObject.tag == "Car11") {
-			car15.zvuk_zapravka.gameObject.SetActive(false);
+			car15.AZSsound.gameObject.SetActive(false);
 			car15.zapravka = false;
 			car15.enabled = false;
 		}
 		if (other.gameObject.tag == "Car14") {
-			car16.zvuk_zapravka.gameObject.SetActive(false);
+			car16.AZSsound.gameObject.SetActive(false);
 			car16.zapravka = false;
 			car16.enabled = false;
 		}
 		if (other.gameObject.tag == "Car16") {
-			car17.zvuk_zapravka.gameObject.SetActive(false);
+			car17.AZSsound.gameObject.SetActive(false);
 			car17.zapravka = false;
 			car17.enabled = false;
 		}
 		if (other.gameObject.tag == "Car10") {
-			car18.zvuk_zapravka.gameObject.SetActive(false);
+			car18.AZSsound.gameObject.SetActive(false);
 			car18.zapravka = false;
 			car18.enabled = false;
 		}
 		if (other.gameObject.tag == "Car9") {
-			car19.zvuk_zapravka.gameObject.SetActive(false);
+			car19.AZSsound.gameObject.SetActive(false);
 			car19.zapravka = false;
 			car19.enabled = false;
 		}
 		if (other.gameObject.tag == "Car20") {
-			car20.zvuk_zapravka.gameObject.SetActive(false);
+			car20.AZSsound.gameObject.SetActive(false);
 			car20.zapravka = false;
 			car20.enabled = false;
 		}

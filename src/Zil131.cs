@@ -44,7 +44,7 @@ public class Zil131 : MonoBehaviour {
 
 	public bool zapravka;
 	public GameObject benzskript;
-	public Fill fill1;
+	public Fill3 fill1;
 	public GameObject AZSsound;
 
 	void OnTriggerStay (Collider other)

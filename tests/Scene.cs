@@ -1,0 +1,19 @@
+using UnityEngine;
+using Xunit;
+
+// The engine's state is static, so the tests never run in parallel.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from a fresh install: no objects, no saves.</summary>
+public abstract class Scene
+{
+    protected Scene() { Engine.Reset(); }
+
+    /// <summary>A new object carrying a game script, wired as a saved scene holds it.</summary>
+    protected static T Make<T>(string name = null, string tag = null) where T : Component
+    {
+        var go = new GameObject(name ?? typeof(T).Name);
+        if (tag != null) go.tag = tag;
+        return go.AddComponent<T>();
+    }
+}

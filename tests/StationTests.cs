@@ -1,0 +1,68 @@
+using CodeStage.AntiCheat.ObscuredTypes;
+using UnityEngine;
+using Xunit;
+
+/// <summary>S1: refuelling a parked car from the tanker that the Kamaz carries.</summary>
+public class StationTests : Scene
+{
+    Kamaz kamaz;
+    Fill3 fill;
+    Gaz69 gaz69;
+
+    void ParkedGaz69AtTheKamazTanker(float stock, float fuel)
+    {
+        Make<Weather>("Weather");
+        ObscuredPrefs.SetFloat("toplivoz3", stock);
+        PlayerPrefs.SetFloat("BenzinC5", fuel);
+        kamaz = Make<Kamaz>("Kamaz");
+        fill = kamaz.fill3;
+        kamaz.benzskript = fill.gameObject;
+        // The Zil131 carries a tanker of its own, shown only while it is driven.
+        var other = new GameObject("Zil131 tanker");
+        other.SetActive(false);
+        fill.car18.fill1 = other.AddComponent<Fill3>();
+        fill.car18.benzskript = other;
+        fill.max_t = 4000;
+        fill.textmesh = Make<ObjectNameView>("tanker stock");
+        gaz69 = fill.car3;
+        gaz69.gameObject.tag = "Car3";
+        gaz69.bak = 60;
+        kamaz.carController.canControl = true;
+        Engine.Frame();
+        Engine.TriggerEnter(gaz69.gameObject, fill.gameObject);
+    }
+
+    [Fact]
+    public void FullFillMovesTheMissingFuelFromTheStock()
+    {
+        ParkedGaz69AtTheKamazTanker(stock: 1000, fuel: 20);
+        Assert.True(fill.thiscar);
+        Assert.True(fill.Button3.activeSelf);
+        Assert.Equal(40f, fill.zalit);
+
+        fill.Fill33();
+        Assert.Equal(60f, gaz69.BenzinC5);
+        Assert.Equal(960f, ObscuredPrefs.GetFloat("toplivoz3"));
+        Assert.True(fill.successfully.activeSelf);
+        Engine.Frame();
+        Assert.Equal("0960/4000", fill.textmesh.text);
+
+        fill.Exit();
+        Assert.False(fill.Button3.activeSelf);
+        Assert.Equal(0f, fill.zalit);
+    }
+
+    [Fact]
+    public void ShortStockGivesAllThatIsLeftAndAnEmptyOneAnError()
+    {
+        ParkedGaz69AtTheKamazTanker(stock: 15, fuel: 20);
+        fill.Fill33();
+        Assert.Equal(35f, gaz69.BenzinC5);
+        Assert.Equal(0f, ObscuredPrefs.GetFloat("toplivoz3"));
+        Assert.False(fill.error.activeSelf);
+
+        fill.Fill33();
+        Assert.Equal(35f, gaz69.BenzinC5);
+        Assert.True(fill.error.activeSelf);
+    }
+}

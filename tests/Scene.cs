@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -15,5 +16,13 @@ public abstract class Scene
         var go = new GameObject(name ?? typeof(T).Name);
         if (tag != null) go.tag = tag;
         return go.AddComponent<T>();
+    }
+
+    /// <summary>Gives every GameObject that a script references a renderer, as the scene's meshes have.</summary>
+    protected static T WithRenderers<T>(T script) where T : Component
+    {
+        foreach (var f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+            if (f.GetValue(script) is GameObject go && go.GetComponent<Renderer>() == null) go.AddComponent<MeshRenderer>();
+        return script;
     }
 }

@@ -630,6 +630,7 @@ namespace UnityEngine
     }
 
     public class Texture : Object { }
+    public class Texture2D : Texture { public static Texture2D whiteTexture { get; } = new Texture2D { name = "white" }; }
     public class Sprite : Object { }
     public class AudioClip : Object { }
 
@@ -924,6 +925,8 @@ namespace UnityEngine
         public static bool Button(Rect position, string text, GUIStyle style) => Clicked(text, style);
         public static bool RepeatButton(Rect position, string text) => Clicked(text, null);
         public static void Box(Rect position, string text, GUIStyle style) { }
+        public static Color color { get; set; } = Color.white;
+        public static void DrawTexture(Rect position, Texture image) { }
     }
 
     public static class Screen
@@ -937,6 +940,7 @@ namespace UnityEngine
     public static class Application
     {
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
+        public static string streamingAssetsPath => System.IO.Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
         public static void LoadLevel(int index) => Engine.LevelRequested = index;
         public static void Quit() => Engine.QuitRequested = true;
     }

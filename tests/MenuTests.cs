@@ -272,6 +272,7 @@ public class MenuTests : Scene, System.IDisposable
         Engine.NewScene();
         var set = Make<CARsetGlobal>();
         Assert.True(set.car5.activeSelf && set.car5panel.activeSelf);
+        Assert.True(set.car1 != null, "destroys wait for the frame end");
         Engine.Frame();
         var (cars, panels, shown) = Left(set);
         Assert.Equal(new[] { 4 }, cars);

@@ -401,6 +401,7 @@ public class VehicleTests : Scene
         Assert.Equal(2000f, car.carController.damageint);
         Engine.Frame();
         Assert.True(car.RemontTablo3.activeSelf);
+        Assert.Equal(2000f, PlayerPrefs.GetFloat("damagecarC5"));
 
         PlayerPrefs.SetInt("TuningC5", 1);
         PlayerPrefs.SetFloat("damagecarC5", 0);

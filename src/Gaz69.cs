@@ -238,8 +238,8 @@ public class Gaz69 : MonoBehaviour
         }
         else
         {
-            // DvorOn2 is not reset here, so it keeps whatever state it had when control was lost.
             DvorOn.gameObject.active = false;
+            DvorOn2.gameObject.active = false;
             DvorOff.gameObject.active = true;
         }
         if (carController.engineRunning)

@@ -151,6 +151,14 @@ public class VehicleTests : Scene
         Engine.Frame();
         Assert.False(car.DvorOn.activeSelf || car.DvorOn2.activeSelf);
         Assert.True(car.DvorOff.activeSelf);
+
+        // Left in the rain, both wipers stop.
+        GameObject.Find("Weather").GetComponent<Weather>().state = 2;
+        Engine.Frame();
+        car.carController.canControl = false;
+        Engine.Frame();
+        Assert.False(car.DvorOn.activeSelf || car.DvorOn2.activeSelf);
+        Assert.True(car.DvorOff.activeSelf);
     }
 
     // ---- V3: damage lamps and the free repair zone ----

@@ -52,7 +52,7 @@ namespace UnityEngine
                 if (type.IsGenericTypeDefinition || type.Namespace == "UnityEngine") continue;
                 foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-                if (type.Namespace == null) type.TypeInitializer?.Invoke(null, null);
+                if (type.Namespace == null && type.TypeInitializer != null) RunInitializer(type);
             }
             objects.Clear(); components.Clear(); pendingDestroy.Clear(); clicks.Clear(); keys.Clear(); mouseButtons.Clear(); touches.Clear();
             LevelRequested = null; QuitRequested = false; Log.Clear(); Errors.Clear();
@@ -60,6 +60,16 @@ namespace UnityEngine
             AudioListener.pause = false; AudioListener.volume = 1;
             QualitySettings.currentLevel = QualityLevel.Good; QualitySettings.shadowDistance = 150;
             Screen.lockCursor = false;
+        }
+
+        /// <summary>Runs a type's static initializer again (reflection's Invoke runs it only once).</summary>
+        static void RunInitializer(Type type)
+        {
+            var init = new System.Reflection.Emit.DynamicMethod("init", null, Type.EmptyTypes, type, true);
+            var il = init.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Call, type.TypeInitializer);
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            init.Invoke(null, null);
         }
 
         /// <summary>One frame: Start once before a script's first Update, then FixedUpdate, Update, LateUpdate and OnGUI, then the pending destroys.</summary>

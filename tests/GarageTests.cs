@@ -286,3 +286,180 @@ public class GarageTests : Scene
         Assert.Contains(new Vector3(4.5f, 3.5f, 0), boxes);
     }
 }
+
+/// <summary>T1-T2: hitching trailers, stakes, joint breaks, slot helpers.</summary>
+public class TrailerTests : Scene
+{
+    /// <summary>A trailer as the scene holds it: its own body and, where it has one, a rear body.</summary>
+    static T Trailer<T>() where T : MonoBehaviour
+    {
+        var trailer = Make<T>();
+        trailer.gameObject.AddComponent<Rigidbody>();
+        (typeof(T).GetField("zadpricep")?.GetValue(trailer) as GameObject)?.AddComponent<Rigidbody>();
+        return trailer;
+    }
+
+    static void Hitch(MonoBehaviour trailer, string tag) => Engine.TriggerEnter(trailer.gameObject, new GameObject(tag) { tag = tag });
+
+    [Fact]
+    public void DrivenTruckHitchesTheTrailerAndNoFreesIt()
+    {
+        var trailer = Trailer<TrailerZIL>();
+        var rear = trailer.zadpricep.GetComponent<Rigidbody>();
+        var body = trailer.GetComponent<Rigidbody>();
+        var wheel = new GameObject("Wheel").AddComponent<WheelCollider>();
+        trailer.wheelColliders = new[] { wheel };
+        trailer.wheelTransforms = new[] { new GameObject("WheelMesh").transform };
+        Engine.Frame();
+        Assert.True(body.isKinematic && rear.isKinematic && !trailer.physics.activeSelf);
+
+        trailer.TruckmodelCC3.canControl = true;
+        trailer.TruckmodelCC3.gasInput = 0.7f;
+        Hitch(trailer, "Truck3");
+        Engine.Errors.Clear();
+        Engine.Frame();
+        Assert.Empty(Engine.Errors);
+        Assert.Equal(0.7f, wheel.motorTorque);
+        Assert.Equal(new Vector3(0, -0.1f, 0), trailer.wheelTransforms[0].position);
+        Assert.Equal(3, trailer.trailerzilstatus);
+        Assert.Same(trailer.Truckmodel3, trailer.characterJoint.connectedBody);
+        Assert.Equal(ConfigurableJointMotion.Locked, trailer.characterJoint.zMotion);
+        Assert.True(trailer.physics.activeSelf && trailer.buttTruck.activeSelf);
+        Assert.False(body.isKinematic || rear.isKinematic || trailer.icon.activeSelf);
+
+        trailer.TruckmodelCC3.canControl = false;
+        Engine.Frame();
+        Assert.True(body.isKinematic && rear.isKinematic && trailer.icon.activeSelf);
+        Assert.Equal(3, trailer.trailerzilstatus);
+        trailer.TruckmodelCC3.canControl = true;
+        Engine.Frame();
+        Assert.True(trailer.physics.activeSelf);
+
+        trailer.SendMessage("No");
+        Engine.Frame();
+        Assert.Null(trailer.characterJoint.connectedBody);
+        Assert.Equal(0, trailer.trailerzilstatus);
+        Assert.True(body.isKinematic && rear.isKinematic && trailer.icon.activeSelf);
+        Assert.False(trailer.physics.activeSelf || trailer.buttTruck.activeSelf);
+    }
+
+    [Fact]
+    public void OnlyADrivenTruckWithTheRightTagHitches()
+    {
+        var trailer = Trailer<TrailerZIL>();
+        Engine.Frame();
+        Hitch(trailer, "Truck1");
+        trailer.TruckmodelCC8.canControl = true;
+        Hitch(trailer, "Truck2");
+        Hitch(trailer, "Truck5");
+        Engine.Frame();
+        Assert.Equal(0, trailer.trailerzilstatus);
+        Assert.Null(trailer.characterJoint.connectedBody);
+        Assert.False(trailer.physics.activeSelf);
+        Hitch(trailer, "Truck8");
+        Assert.Same(trailer.Truckmodel8, trailer.characterJoint.connectedBody);
+        Assert.Equal(8, trailer.trailerzilstatus);
+    }
+
+    [Fact]
+    public void EachTrailerSetsTheCodeTheDeliveryJobsRead()
+    {
+        int Code<T>(string tag, System.Action<T> drive, System.Func<T, int> code) where T : MonoBehaviour
+        {
+            Engine.Reset();
+            var trailer = Trailer<T>();
+            Engine.Frame();
+            drive(trailer);
+            Hitch(trailer, tag);
+            Engine.Frame();
+            Assert.True(((GameObject)typeof(T).GetField("physics").GetValue(trailer)).activeSelf);
+            return code(trailer);
+        }
+        Assert.Equal(2, Code<TrailerKamaz>("Truck5", t => t.TruckmodelCC2.canControl = true, t => t.trailerkamazstatus));
+        Assert.Equal(4, Code<TrailerKamaz>("Truck7", t => t.TruckmodelCC4.canControl = true, t => t.trailerkamazstatus));
+        Assert.Equal(2, Code<TrailerCisterna>("Truck2", t => t.TruckmodelCC1.canControl = true, t => t.trailerzilstatus));
+        Assert.Equal(5, Code<TrailerCisterna>("Truck5", t => t.TruckmodelCC2.canControl = true, t => t.trailerzilstatus));
+        Assert.Equal(1, Code<TrailerPolupricep>("TruckZil130", t => { t.opora.SetActive(true); t.TruckmodelCC1.canControl = true; }, t => t.opora.activeSelf ? -1 : t.trailerzilstatus));
+        Assert.Equal(2, Code<TrailerPolupricep>("Maz500", t => t.TruckmodelCC2.canControl = true, t => t.trailerzilstatus));
+        Assert.Equal(8, Code<RCCTractorTrailer>("Tractor1", t => { t.tractor1 = true; t.trailerint = 1; t.TruckmodelCC1.canControl = true; }, t => t.trailerzilstatus));
+        Assert.Equal(9, Code<RCCTractorTrailer>("Tractor2", t => { t.trailerint = 1; t.TruckmodelCC2.canControl = true; }, t => t.trailerzilstatus));
+        Assert.Equal(5, Code<RCCTractorTrailer>("Tractor2", t => { t.trailerint = 2; t.TruckmodelCC2.canControl = true; }, t => t.trailerzilstatus));
+        Assert.Equal(10, Code<RCCTractorTrailer>("Tractor2", t => { t.trailerint = 3; t.TruckmodelCC2.canControl = true; }, t => t.trailerzilstatus));
+    }
+
+    [Fact]
+    public void TractorOneHitchesOnlyTrailersMadeForIt()
+    {
+        var trailer = Trailer<RCCTractorTrailer>();
+        trailer.trailerint = 1;
+        trailer.TruckmodelCC1.canControl = true;
+        Engine.Frame();
+        Hitch(trailer, "Tractor1");
+        Engine.Frame();
+        Assert.Null(trailer.characterJoint.connectedBody);
+        Assert.Equal(0, trailer.trailerzilstatus);
+        trailer.tractor1 = true;
+        Hitch(trailer, "Tractor1");
+        Engine.Frame();
+        Assert.False(trailer.zadpricep.GetComponent<Rigidbody>().isKinematic);
+        trailer.SendMessage("No");
+        Assert.True(trailer.zadpricep.GetComponent<Rigidbody>().isKinematic);
+        Assert.False(trailer.buttTractor1.activeSelf);
+        Assert.Equal(0, trailer.trailerzilstatus);
+    }
+
+    // ---- T2 ----
+
+    [Fact]
+    public void StakesSwingFreeWhileLogsAreLoaded()
+    {
+        var stakes = Make<stoyka>();
+        stakes.stoykaob.gameObject.AddComponent<Rigidbody>();
+        stakes.stoykaob2.gameObject.AddComponent<Rigidbody>();
+        Engine.Frame();
+        Assert.True(stakes.stoykaob.useLimits && stakes.stoykaob2.useLimits);
+        stakes.bravna.SetActive(true);
+        Engine.Frame();
+        Assert.False(stakes.stoykaob.useLimits || stakes.stoykaob2.useLimits);
+        Assert.Equal(RigidbodyInterpolation.Interpolate, stakes.stoykaob.GetComponent<Rigidbody>().interpolation);
+        stakes.bravna.SetActive(false);
+        Engine.Frame();
+        Assert.True(stakes.stoykaob.useLimits && stakes.stoykaob2.useLimits);
+    }
+
+    [Fact]
+    public void BrokenJointIsLogged()
+    {
+        var breaker = Make<JointBreaker>();
+        breaker.SendMessage("OnJointBreak", 1500f);
+        Assert.Contains("A joint has just been broken!, force: 1500", Engine.Log);
+    }
+
+    [Fact]
+    public void SlotHelpersTrackWhatIsInsideAndSwapTheButtons()
+    {
+        var centre = Make<CentrPricepSost>();
+        var plain = Make<CentrPricepSost>("Plain");
+        var place = Make<MestoPricep>();
+        centre.maz500 = true;
+        centre.brospusk.SetActive(true);
+        var marker = new GameObject("Centr2") { tag = "Centr2" };
+        Engine.TriggerEnter(centre.gameObject, new GameObject("Car15") { tag = "Car15" });
+        Assert.Equal(0, centre.centrpricepsost);
+        Engine.TriggerEnter(centre.gameObject, marker);
+        Engine.TriggerEnter(plain.gameObject, marker);
+        Engine.TriggerEnter(place.gameObject, marker);
+        Assert.Equal(1, centre.centrpricepsost);
+        Assert.Equal(1, plain.centrpricepsost);
+        Assert.Equal(1, place.errormesto);
+        Assert.True(centre.berror.activeSelf && place.berror.activeSelf);
+        Assert.False(centre.brospusk.activeSelf || place.brospusk.activeSelf || plain.berror.activeSelf);
+
+        Engine.TriggerExit(centre.gameObject, marker);
+        Engine.TriggerExit(place.gameObject, marker);
+        Assert.Equal(0, centre.centrpricepsost);
+        Assert.Equal(0, place.errormesto);
+        Assert.True(centre.brospusk.activeSelf && place.brospusk.activeSelf);
+        Assert.False(centre.berror.activeSelf || place.berror.activeSelf);
+    }
+}

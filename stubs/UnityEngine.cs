@@ -47,13 +47,18 @@ namespace UnityEngine
         /// <summary>A new start of the game: no objects and the scripts' static state as loaded; the saves stay.</summary>
         public static void Restart()
         {
-            foreach (var type in typeof(Engine).Assembly.GetTypes())
+            if (loaded == null)
             {
-                if (type.IsGenericTypeDefinition || type.Namespace == "UnityEngine") continue;
-                foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-                if (type.Namespace == null && type.TypeInitializer != null) RunInitializer(type);
+                loaded = new Dictionary<FieldInfo, object>();
+                foreach (var type in typeof(Engine).Assembly.GetTypes())
+                {
+                    if (type.IsGenericTypeDefinition || type.Namespace == "UnityEngine") continue;
+                    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+                    foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!f.IsLiteral && !f.IsInitOnly) loaded[f] = f.GetValue(null);
+                }
             }
+            foreach (var f in loaded) f.Key.SetValue(null, f.Value);
             objects.Clear(); components.Clear(); pendingDestroy.Clear(); clicks.Clear(); keys.Clear(); mouseButtons.Clear(); touches.Clear();
             LevelRequested = null; QuitRequested = false; Log.Clear(); Errors.Clear();
             Time.deltaTime = 0; Time.time = 0; Time.timeScale = 1;
@@ -62,15 +67,8 @@ namespace UnityEngine
             Screen.lockCursor = false;
         }
 
-        /// <summary>Runs a type's static initializer again (reflection's Invoke runs it only once).</summary>
-        static void RunInitializer(Type type)
-        {
-            var init = new System.Reflection.Emit.DynamicMethod("init", null, Type.EmptyTypes, type, true);
-            var il = init.GetILGenerator();
-            il.Emit(System.Reflection.Emit.OpCodes.Call, type.TypeInitializer);
-            il.Emit(System.Reflection.Emit.OpCodes.Ret);
-            init.Invoke(null, null);
-        }
+        /// <summary>The scripts' static fields as the game loaded them, taken at the first start.</summary>
+        static Dictionary<FieldInfo, object> loaded;
 
         /// <summary>One frame: Start once before a script's first Update, then FixedUpdate, Update, LateUpdate and OnGUI, then the pending destroys.</summary>
         public static void Frame(float seconds = 0.02f)

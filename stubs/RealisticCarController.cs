@@ -43,8 +43,12 @@ public class RCCCamManager : MonoBehaviour
 {
     public int cameraChangeCount;
 
-    /// <summary>Steps to the next camera mode; the mode is cameraChangeCount.</summary>
-    public void ChangeCamera() => cameraChangeCount++;
+    /// <summary>Steps to the next camera mode (cameraChangeCount, 0 to 3, past 3 back to 0); mode 0 switches the car camera on.</summary>
+    public void ChangeCamera()
+    {
+        if (++cameraChangeCount > 3) cameraChangeCount = 0;
+        if (cameraChangeCount == 0 && GetComponent<RCCCarCamera>() != null) GetComponent<RCCCarCamera>().enabled = true;
+    }
 }
 
 [PackageComponent]

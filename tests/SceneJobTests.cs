@@ -15,6 +15,8 @@ public class SceneJobTests : Scene
         return cam.AddComponent<RCCCarChange>();
     }
 
+    static void Near(Vector3 expected, Vector3 actual) => Assert.True((expected - actual).magnitude < 0.01f, $"{expected} != {actual}");
+
     [Fact]
     public void CarSelectBrowsesSelectsDrivesAndGoesBack()
     {
@@ -82,6 +84,132 @@ public class SceneJobTests : Scene
         Assert.True(cars[2].canControl && cars[2].engineRunning && !zone.textcar.activeSelf);
         Assert.Same(cars[2].transform, change.GetComponent<RCCCarCamera>().playerCar);
         Assert.True(change.GetComponent<RCCCamManager>().enabled && change.GetComponent<RCCCarCamera>().enabled);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void PosesAreSavedEveryFiveSecondsAndRestoredOnTheNextStart()
+    {
+        var save = Make<SavePosition>();
+        save.pos1.position = new Vector3(1, 2, 3);
+        save.pos29.position = new Vector3(7, 0, 7);
+        Engine.Frame();
+        Assert.Equal(new Vector3(1, 2, 3), save.CurrentPlayerPosition1.position);
+        Assert.Equal(new Vector3(7, 0, 7), save.CurrentPricepPosition10.position);
+
+        save.CurrentPlayerPosition1.position = new Vector3(100, 5, -40);
+        save.CurrentPlayerPosition1.rotation = Quaternion.Euler(10, 30, 20);
+        save.CurrentPlayerPosition10.position = new Vector3(-3, 0, 0);
+        save.CurrentPricepPosition10.position = new Vector3(60, 1, 60);
+        Engine.Run(10.2f);
+
+        Engine.Restart();
+        save = Make<SavePosition>();
+        Assert.Equal(new Vector3(100, 5, -40), save.CurrentPlayerPosition1.position);
+        Near(new Vector3(10, 30, 0), save.CurrentPlayerPosition1.eulerAngles);
+        Assert.Equal(new Vector3(-3, 0, 0), save.CurrentPlayerPosition10.position);
+        Assert.Equal(new Vector3(60, 1, 60), save.CurrentPricepPosition10.position);
+        Engine.Frame();
+        Assert.Equal(new Vector3(100, 5, -40), save.CurrentPlayerPosition1.position);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void AStartAfterOnlyOneSaveKeepsTheScenePlacement()
+    {
+        var save = Make<SavePosition>();
+        Engine.Frame();
+        save.CurrentPlayerPosition1.position = new Vector3(100, 5, -40);
+        Engine.Run(5.1f);
+        Assert.Equal(100f, PlayerPrefs.GetFloat("PosX"));
+
+        Engine.Restart();
+        save = Make<SavePosition>();
+        Engine.Frame();
+        Assert.Equal(Vector3.zero, save.CurrentPlayerPosition1.position);
+    }
+
+    /// <summary>The garage rig driving car 1, a blip prefab (inactive, RectTransform and Image) and the minimap on a RectTransform.</summary>
+    static Minimap MinimapOfCar1(RCCCarControllerV2[] cars)
+    {
+        PlayerPrefs.SetInt("activeObjectIdx", 1);
+        Garage(cars);
+        var sample = new GameObject("blip");
+        sample.SetActive(false);
+        sample.AddComponent<Image>();
+        sample.AddComponent<MinimapBlip>().Rotation = true;
+        var go = new GameObject("Minimap");
+        go.AddComponent<RectTransform>();
+        var map = go.AddComponent<Minimap>();
+        map.car1 = cars[1].transform;
+        map.car20 = cars[0].transform;
+        return map;
+    }
+
+    [Fact]
+    public void MinimapFollowsAndTurnsWithTheDrivenCar()
+    {
+        var cars = new RCCCarControllerV2[2];
+        var map = MinimapOfCar1(cars);
+        var image = new GameObject("map image").AddComponent<RectTransform>().gameObject.AddComponent<MinimapImage>();
+        var tanker = Make<MinimapComponent>("tanker");
+        tanker.inBounds = true;
+        tanker.transform.position = new Vector3(8, 0, 0);
+        tanker.transform.rotation = Quaternion.Euler(0, 90, 0);
+        cars[1].transform.position = new Vector3(5, 0, 0);
+        cars[1].transform.rotation = Quaternion.Euler(0, 90, 0);
+        Engine.Frame();
+        Engine.Frame();
+
+        Assert.Same(cars[1].transform, map.player);
+        Assert.True(map.playerImage1.gameObject.activeSelf && !map.playerImage20.gameObject.activeSelf);
+        var blip = map.inBoundsRect.GetChild(0);
+        Near(new Vector3(0, 30, 0), blip.localPosition);
+        Near(Vector3.zero, blip.localEulerAngles);
+        Near(new Vector3(0, -50, 0), image.transform.localPosition);
+        Near(new Vector3(0, 0, 90), image.transform.localEulerAngles);
+
+        cars[1].transform.rotation = Quaternion.Euler(0, 180, 0);
+        Engine.Frame();
+        Near(new Vector3(-30, 0, 0), blip.localPosition);
+        Near(new Vector3(0, 0, 90), blip.localEulerAngles);
+        Near(new Vector3(0, 0, 180), image.transform.localEulerAngles);
+
+        var full = Make<TransformMiniMap>();
+        full.MoveX();
+        Assert.Equal(new Vector3(500, 0, 0), full.CameraMM.position);
+        full.MoveZ();
+        Assert.Equal(new Vector3(-500, 0, 0), full.CameraMM.position);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void NorthUpMapTurnsTheMarkerAndBlipsClampOnlyInBounds()
+    {
+        var cars = new RCCCarControllerV2[2];
+        var map = MinimapOfCar1(cars);
+        map.mode = Minimap.GameMode.RotatePlayerImage;
+        map.layers = new[] { new GameObject("layer").AddComponent<RectTransform>() };
+        var near = Make<MinimapComponent>("near");
+        near.inBounds = true;
+        near.transform.position = new Vector3(0, 0, 40);
+        var far = new GameObject("far").AddComponent<MinimapComponent>();
+        far.transform.position = new Vector3(0, 0, 40);
+        cars[1].transform.rotation = Quaternion.Euler(0, 90, 0);
+        Engine.Frame();
+        Engine.Frame();
+        Near(new Vector3(0, 0, 90), map.playerImage1.localEulerAngles);
+        Near(new Vector3(0, 50, 0), map.inBoundsRect.GetChild(0).localPosition);
+        var farBlip = map.layers[0].GetChild(0);
+        Near(new Vector3(0, 400, 0), farBlip.localPosition);
+
+        far.enabled = false;
+        Assert.False(farBlip.gameObject.activeSelf);
+        far.enabled = true;
+        Assert.True(farBlip.gameObject.activeSelf);
+        Object.Destroy(far.gameObject);
+        Engine.Frame();
+        Assert.Equal(0, map.layers[0].childCount);
         Assert.Empty(Engine.Errors);
     }
 }

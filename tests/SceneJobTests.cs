@@ -212,4 +212,89 @@ public class SceneJobTests : Scene
         Assert.Equal(0, map.layers[0].childCount);
         Assert.Empty(Engine.Errors);
     }
+
+    static Touch Finger(float x, float dx) => new Touch { position = new Vector2(x, 0), deltaPosition = new Vector2(dx, 0) };
+
+    [Fact]
+    public void CamerasOrbitAndZoomByTouchAndFollowThePlayer()
+    {
+        var orbit = Make<MainCamera>();
+        var target = Engine.Known("target").transform;
+        target.position = new Vector3(10, 0, 10);
+        Engine.Frame();
+        Engine.TouchScreen(new Touch { deltaPosition = new Vector2(30, -20) });
+        Engine.Frame();
+        Assert.InRange(orbit.transform.position.y, 50, 70);
+        Near(target.position, orbit.transform.position + orbit.transform.forward * 200);
+        Engine.TouchScreen(Finger(0, 0), Finger(200, 100));
+        Engine.Frame();
+        Near(target.position, orbit.transform.position + orbit.transform.forward * 150);
+
+        var player = new GameObject("truck") { tag = "Player" };
+        player.transform.position = new Vector3(100, 0, 0);
+        var follow = Make<FollowPlayer>();
+        follow.offset = new Vector3(0, 10, -20);
+        Engine.Frame();
+        Near(new Vector3(100, 10, -20), follow.transform.position);
+        player.transform.position = new Vector3(200, 0, 0);
+        Engine.Run(1);
+        Assert.InRange(follow.transform.position.x, 150, 199);
+        Engine.Run(10);
+        Near(new Vector3(200, 10, -20), follow.transform.position);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void PinchZoomIsHeldBetween5And800()
+    {
+        var orbit = Make<MainCamera>();
+        var target = Engine.Known("target").transform;
+        Engine.Frame();
+        Engine.TouchScreen(Finger(0, 0), Finger(5000, 4900));
+        Engine.Frame();
+        Near(target.position, orbit.transform.position + orbit.transform.forward * 5);
+        Engine.TouchScreen(Finger(0, 0), Finger(100, -5000));
+        Engine.Frame();
+        Near(target.position, orbit.transform.position + orbit.transform.forward * 800);
+    }
+
+    static Weather Rain(int state)
+    {
+        var weather = Make<Weather>("Weather");
+        weather.a = new Color(0.2f, 0.2f, 0.25f);
+        weather.b = new Color(0.6f, 0.6f, 0.6f);
+        weather.state = state;
+        return weather;
+    }
+
+    [Fact]
+    public void RainWetsTheRoadAndStartsTheWipersOfTheDrivenCar()
+    {
+        var weather = Rain(2);
+        var luaz = WithRenderers(Make<Luaz>());
+        luaz.carController.canControl = true;
+        Engine.Frame();
+        Assert.Equal(weather.a, weather.asp1.color);
+        Assert.Equal(weather.a, weather.asp3.color);
+        Assert.True(weather.rain.activeSelf);
+        Assert.True(luaz.DvorOn.activeSelf && !luaz.DvorOff.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void AParkedCarOrDryWeatherKeepsTheWipersOff()
+    {
+        var weather = Rain(2);
+        var luaz = WithRenderers(Make<Luaz>());
+        Engine.Frame();
+        Assert.True(weather.rain.activeSelf && luaz.DvorOff.activeSelf);
+        Assert.False(luaz.DvorOn.activeSelf);
+
+        weather.state = 0;
+        luaz.carController.canControl = true;
+        Engine.Frame();
+        Assert.Equal(weather.b, weather.asp2.color);
+        Assert.False(weather.rain.activeSelf || luaz.DvorOn.activeSelf);
+        Assert.True(luaz.DvorOff.activeSelf);
+    }
 }

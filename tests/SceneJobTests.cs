@@ -22,7 +22,7 @@ public class SceneJobTests : Scene
     {
         var cars = new RCCCarControllerV2[3];
         var change = Garage(cars);
-        change.Name1 = "UAZ"; change.Name2 = "GAZ"; change.Name20 = "ZIL";
+        change.Name1 = "UAZ"; change.Name20 = "ZIL";
         cars[1].transform.position = new Vector3(50, 0, 0);
         var label = Make<CarText>();
         Engine.Frame();
@@ -46,6 +46,8 @@ public class SceneJobTests : Scene
         Engine.Frame();
         Assert.False(cars[1].canControl || cars[1].engineRunning);
         Assert.False(change.GetComponent<RCCCarCamera>().enabled || change.GetComponent<RCCCameraOrbit>().enabled);
+
+        Assert.Empty(Engine.Errors);
 
         Engine.Restart();
         change = Garage(cars);
@@ -296,5 +298,170 @@ public class SceneJobTests : Scene
         Assert.Equal(weather.b, weather.asp2.color);
         Assert.False(weather.rain.activeSelf || luaz.DvorOn.activeSelf);
         Assert.True(luaz.DvorOff.activeSelf);
+    }
+
+    [Fact]
+    public void APickedKeyIsSavedHiddenAndCounted()
+    {
+        PlayerPrefs.SetInt("ks7", 1);
+        var keys = Make<KeysGP>();
+        var key = Make<KeysGPPlus>("key 3");
+        key.ks = "ks3";
+        keys.keys3 = key.gameObject;
+        Engine.Frame();
+        Assert.True(key.gameObject.activeSelf);
+        Assert.False(keys.keys7.activeSelf);
+
+        Engine.TriggerEnter(Make<RCCCarControllerV2>().gameObject, key.gameObject);
+        Assert.Equal(1, PlayerPrefs.GetInt("ks3"));
+        Assert.True(key.panel.activeSelf);
+        Engine.Frame();
+        Assert.False(key.gameObject.activeSelf);
+        keys.ksot();
+        Assert.Equal("2/10", keys.textks.text);
+    }
+
+    [Fact]
+    public void AllTenKeysCountTenOnEveryPress()
+    {
+        for (int i = 1; i <= 10; i++) PlayerPrefs.SetInt("ks" + i, 1);
+        var keys = Make<KeysGP>();
+        Engine.Frame();
+        keys.ksot();
+        Assert.Equal("10/10", keys.textks.text);
+        Engine.Frame();
+        keys.ksot();
+        Assert.Equal("10/10", keys.textks.text);
+    }
+
+    [Fact]
+    public void FuelDrainsACanisterFillsItAndAnEmptyTankPauses()
+    {
+        var benzin = Make<Benzin>("Benzin");
+        Engine.Run(40);
+        Assert.InRange(benzin.benz, 19.9f, 20.1f);
+        var can = Make<Kanistra>();
+        Engine.TriggerEnter(Make<RCCCarControllerV2>().gameObject, can.gameObject);
+        Engine.Frame();
+        Assert.Equal(100f, benzin.benz);
+        Assert.False(can);
+        Assert.False(benzin.Pouse.activeSelf);
+        Engine.Run(51);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(benzin.Pouse.activeSelf);
+    }
+
+    [Fact]
+    public void MoneyShowsSevenDigits()
+    {
+        ObscuredPrefs.SetInt("valuta", 1234);
+        var money = Make<ValutaPlanh>();
+        Engine.Frame();
+        Assert.Equal("0001234pc", money.valutatext.text);
+    }
+
+    [Fact]
+    public void LodShowsTheModelForTheCameraDistance()
+    {
+        var cam = new GameObject("Main Camera") { tag = "MainCamera" };
+        cam.AddComponent<Camera>();
+        cam.transform.position = new Vector3(0, 0, 500);
+        var lod = Make<LOD>();
+        lod.Models = new[] { new GameObject("near"), new GameObject("middle"), new GameObject("far") };
+        lod.dist = new[] { 20, 100, 300 };
+        Engine.Frame();
+        Assert.True(lod.Models[2].activeSelf);
+        Assert.False(lod.Models[0].activeSelf || lod.Models[1].activeSelf);
+        cam.transform.position = new Vector3(0, 0, 10);
+        Engine.Frame();
+        Assert.True(lod.Models[0].activeSelf);
+        Assert.False(lod.Models[2].activeSelf);
+        cam.transform.position = new Vector3(0, 0, 50);
+        Engine.Frame();
+        Assert.True(lod.Models[1].activeSelf);
+        Assert.False(lod.Models[0].activeSelf);
+    }
+
+    [Fact]
+    public void TrailBuildsAStripBehindAMovingObject()
+    {
+        var trail = Make<Trail>();
+        Engine.Frame();
+        for (int i = 1; i <= 4; i++)
+        {
+            trail.transform.position = new Vector3(0, 0, 2 * i);
+            trail.UpdateTrail(0.02f, true);
+        }
+        var mesh = trail.transform.GetChild(0).GetComponent<MeshFilter>().mesh;
+        Assert.Same(trail.material, trail.transform.GetChild(0).GetComponent<Renderer>().sharedMaterial);
+        Assert.Equal(8, mesh.vertices.Length);
+        Assert.Equal(18, mesh.triangles.Length);
+        Assert.True(mesh.vertices[0].x < 0 && mesh.vertices[1].x > 0);
+        Near(new Vector3(0, 0.01f, -6), (mesh.vertices[6] + mesh.vertices[7]) / 2);
+    }
+
+    static T Painted<T>() where T : Component
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.AddComponent<MeshRenderer>();
+        return go.AddComponent<T>();
+    }
+
+    [Fact]
+    public void MaterialsAnimateScrollBlendAndLoseTheirDetail()
+    {
+        var sheet = Painted<AnimatedTextureUV>();
+        var scroll = Painted<ScrollingUVs>();
+        var blend = Painted<Perehod_sh>();
+        blend.blend1 = 0.7f;
+        var detail = Make<MapDetal>();
+        detail.map.AddComponent<MeshRenderer>().materials = new Material[10];
+        for (int i = 0; i < 10; i++) (detail.map.GetComponent<Renderer>().materials[i] = new Material()).SetTexture("_Detail", new Texture());
+        Engine.Frame();
+        var sheetMaterial = sheet.GetComponent<Renderer>().material;
+        Assert.Equal(new Vector2(0, 0.75f), sheetMaterial.GetTextureOffset("_MainTex"));
+        Assert.Equal(new Vector2(0.25f, 0.25f), sheetMaterial.GetTextureScale("_MainTex"));
+        Engine.Run(0.48f);
+        Assert.Equal(new Vector2(0.25f, 0.75f), sheetMaterial.GetTextureOffset("_MainTex"));
+        Assert.InRange(scroll.GetComponent<Renderer>().materials[0].GetTextureOffset("_MainTex").x, 0.49f, 0.51f);
+        Assert.Equal(0.7f, blend.GetComponent<Renderer>().sharedMaterial.GetFloat("_Blend"));
+        var slots = detail.map.GetComponent<Renderer>().materials;
+        Assert.Null(slots[0].GetTexture("_Detail"));
+        Assert.Null(slots[6].GetTexture("_Detail"));
+        Assert.Null(slots[9].GetTexture("_Detail"));
+        Assert.NotNull(slots[7].GetTexture("_Detail"));
+    }
+
+    [Fact]
+    public void UiHelpersFillTheBarPlayLockCloseAndRotate()
+    {
+        var bar = Make<CircleBar>();
+        Make<CircleBarTest>();
+        var anim = Make<play_anim_on_ui_button>();
+        Make<kursor>();
+        var window = Make<OknoActive>();
+        window.okno.SetActive(true);
+        var rotator = Make<ActRotatorExample>();
+        Engine.Frame();
+        Assert.Equal(0.5f, bar.circleBar.fillAmount);
+        Assert.False(anim.ani.enabled);
+        for (int i = 0; i < 6; i++) { Engine.PressMouse(0); Engine.Frame(); }
+        Assert.Equal(1f, bar.circleBar.fillAmount);
+        Engine.PressMouse(1);
+        Engine.Frame();
+        Assert.InRange(bar.circleBar.fillAmount, 0.89f, 0.91f);
+
+        anim.Press();
+        Assert.True(anim.ani.enabled);
+        Engine.Click("Kursor Off");
+        Engine.Frame();
+        Assert.True(Screen.lockCursor);
+        Engine.Run(2.7f);
+        Assert.True(window.okno.activeSelf);
+        Engine.Run(0.2f);
+        Assert.False(window.okno.activeSelf);
+        Assert.Equal(3f, window.timer);
+        // 154 frames of 0.02 s at 5 degrees a second.
+        Assert.InRange(rotator.transform.eulerAngles.y, 15.3f, 15.5f);
     }
 }

@@ -16,8 +16,8 @@ public class BenzovozCars : MonoBehaviour {
 	public ObscuredFloat toplivoz3;
 	public ObscuredFloat max_t;
 	/// <summary>
-	/// Not serialized: loaded from prefs in Start and written back after every purchase, so prefs
-	/// stay the stored balance.
+	/// Not serialized: reloaded from prefs every frame and written back after every purchase, so
+	/// prefs stay the stored balance.
 	/// </summary>
 	ObscuredInt valuta;
 	public ObscuredInt valutared;
@@ -111,6 +111,7 @@ public class BenzovozCars : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		valuta = ObscuredPrefs.GetInt ("valuta");
 		// Tank levels are written every frame, so changes made by other scripts through the public
 		// fields are persisted without an explicit save call.
 		ObscuredPrefs.SetFloat ("toplivoz1", toplivoz1);

@@ -121,10 +121,10 @@ public class Gaz66 : MonoBehaviour {
 			DvorOn.gameObject.active = false;
 			DvorOff.gameObject.active = true;
 			remontskript.gameObject.active = false;
-			rems.thiscar = false;
 			// Exit is called on every frame the vehicle is not under control, not just once when
 			// the player leaves.
 			rems.Exit();
+			rems.thiscar = false;
 		}
 		
 		if (carController.engineRunning) {

@@ -18,10 +18,9 @@ public class LOD : MonoBehaviour {
      
     void Start() {
      
-        // All models start hidden; NumModel is 0, so model 0 stays hidden until the level changes
-        // away from 0 and back.
+        // Only model 0 starts shown, matching NumModel 0; Update then switches to the level due.
         for (int a=0;a<Models.Length;a++) {
-            Models[a].SetActive(false);
+            Models[a].SetActive(a == NumModel);
         }
     }
  

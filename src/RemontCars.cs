@@ -249,7 +249,7 @@ public class RemontCars : MonoBehaviour {
 			zalit = car4.damagecarC10;
 			textz.gameObject.SetActive (true);
 		}
-		if (other.gameObject.tag == "Car18") {
+		if (other.gameObject.tag == "Car12") {
 			car5.enabled = true;
 			Button5.gameObject.SetActive (true);
 			zalit = car5.damagecarC17;
@@ -267,7 +267,7 @@ public class RemontCars : MonoBehaviour {
 			zalit = car7.damagecarC11;
 			textz.gameObject.SetActive (true);
 		}
-		if (other.gameObject.tag == "Car12") {
+		if (other.gameObject.tag == "Car18") {
 			car8.enabled = true;
 			Button8.gameObject.SetActive (true);
 			zalit = car8.damagecarC18;

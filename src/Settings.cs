@@ -285,9 +285,6 @@ public class Settings : MonoBehaviour
 		if(teni == 1)
 		{
 			QualitySettings.shadowDistance = 70;
-			// After this, teni reads 0, so the marker in Update shows shadows off while shadows
-			// are on.
-			teni = 0;
 			
 			PlayerPrefs.SetInt("detail",detail);
 		}

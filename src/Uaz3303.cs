@@ -228,8 +228,8 @@ public class Uaz3303 : MonoBehaviour
 				DvorOn.gameObject.active = false;	
 				DvorOff.gameObject.active = true;	
 				remontskript.gameObject.active = false;
-				rems.thiscar = false;
 				rems.Exit();
+				rems.thiscar = false;
 			}
 
 

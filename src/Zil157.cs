@@ -8,6 +8,7 @@ public class Zil157 : MonoBehaviour {
 
 	public RCCCarControllerV2 carController;
 	public float damagecarC14;
+	public int KuzovC14;
 
 	public float BenzinC14;
 
@@ -55,6 +56,13 @@ public class Zil157 : MonoBehaviour {
 		BenzinC14 = PlayerPrefs.GetFloat ("BenzinC14");
 		carController.damageint = PlayerPrefs.GetFloat ("damagecarC14");
 		damagecarC14 = PlayerPrefs.GetFloat ("damagecarC14");
+		KuzovC14 = PlayerPrefs.GetInt ("KuzovC14");
+		if (KuzovC14 == 0) {
+			Kuzov1.gameObject.SetActive (true);
+		}
+		if (KuzovC14 == 1) {
+			Kuzov2.gameObject.SetActive (true);
+		}
 
 	}
 

@@ -443,8 +443,8 @@ public class Ural4320 : MonoBehaviour {
 			// Leaving the vehicle releases the repair script and calls Exit on every frame in
 			// which it is not being driven.
 			remontskript.gameObject.active = false;
-			rems.thiscar = false;
 			rems.Exit();
+			rems.thiscar = false;
 		}
 
 

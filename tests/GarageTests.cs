@@ -290,17 +290,6 @@ public class GarageTests : Scene
 /// <summary>T1-T2: hitching trailers, stakes, joint breaks, slot helpers.</summary>
 public class TrailerTests : Scene
 {
-    /// <summary>A trailer as the scene holds it: its own body and, where it has one, a rear body.</summary>
-    static T Trailer<T>() where T : MonoBehaviour
-    {
-        var trailer = Make<T>();
-        trailer.gameObject.AddComponent<Rigidbody>();
-        (typeof(T).GetField("zadpricep")?.GetValue(trailer) as GameObject)?.AddComponent<Rigidbody>();
-        return trailer;
-    }
-
-    static void Hitch(MonoBehaviour trailer, string tag) => Engine.TriggerEnter(trailer.gameObject, new GameObject(tag) { tag = tag });
-
     [Fact]
     public void DrivenTruckHitchesTheTrailerAndNoFreesIt()
     {

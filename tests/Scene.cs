@@ -25,4 +25,16 @@ public abstract class Scene
             if (f.GetValue(script) is GameObject go && go.GetComponent<Renderer>() == null) go.AddComponent<MeshRenderer>();
         return script;
     }
+
+    /// <summary>A trailer as the scene holds it: its own body and, where it has one, a rear body.</summary>
+    protected static T Trailer<T>(string name = null) where T : MonoBehaviour
+    {
+        var trailer = Make<T>(name);
+        trailer.gameObject.AddComponent<Rigidbody>();
+        (typeof(T).GetField("zadpricep")?.GetValue(trailer) as GameObject)?.AddComponent<Rigidbody>();
+        return trailer;
+    }
+
+    /// <summary>A truck's hitch, carrying the tag the trailer looks for, enters the trailer's trigger.</summary>
+    protected static void Hitch(MonoBehaviour trailer, string tag) => Engine.TriggerEnter(trailer.gameObject, new GameObject(tag) { tag = tag });
 }

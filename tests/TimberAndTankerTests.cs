@@ -6,17 +6,6 @@ using Xunit;
 /// trailer's and the cistern's codes and on the tanker job's card.</summary>
 public class TimberAndTankerTests : Scene
 {
-    static T Trailer<T>(string name) where T : MonoBehaviour
-    {
-        var go = new GameObject(name);
-        go.AddComponent<Rigidbody>();
-        var trailer = go.AddComponent<T>();
-        ((GameObject)typeof(T).GetField("zadpricep").GetValue(trailer)).AddComponent<Rigidbody>();
-        return trailer;
-    }
-
-    static GameObject Hitch(string tag) => new GameObject("hitch") { tag = tag };
-
     RCCLesTrailer timberTrailer;
     Kraz kraz;
 
@@ -40,7 +29,7 @@ public class TimberAndTankerTests : Scene
         LesopilkaFinish unload = null;
         KrazDriven(() => depot = Make<Lesopilka>(), () => unload = Make<LesopilkaFinish>());
         unload.valutared2 = 9000;
-        Engine.TriggerEnter(Hitch("TruckKraz"), timberTrailer.gameObject);
+        Hitch(timberTrailer, "TruckKraz");
         Engine.Frame();
         Assert.Equal(2, timberTrailer.trailergkbstatus);
         Assert.Equal(timberTrailer.Truckmodel2, timberTrailer.characterJoint.connectedBody);
@@ -68,14 +57,14 @@ public class TimberAndTankerTests : Scene
         KrazDriven(() => depot = Make<Lesopilka>(), () => ural = Make<Ural4320>("Ural4320", "Car11"));
         timberTrailer.TruckmodelCC1 = ural.carController;
 
-        Engine.TriggerEnter(Hitch("TruckUral4320"), timberTrailer.gameObject);
+        Hitch(timberTrailer, "TruckUral4320");
         Assert.Equal(0, timberTrailer.trailergkbstatus);
         Engine.TriggerEnter(kraz.gameObject, depot.gameObject);
         Assert.True(depot.panelerror.activeSelf);
         Assert.False(depot.buttunspricep4.activeSelf);
 
         ural.carController.canControl = true;
-        Engine.TriggerEnter(Hitch("TruckUral4320"), timberTrailer.gameObject);
+        Hitch(timberTrailer, "TruckUral4320");
         Assert.Equal(1, timberTrailer.trailergkbstatus);
         Engine.TriggerEnter(ural.gameObject, depot.gameObject);
         Assert.True(depot.buttunspricep3.activeSelf);
@@ -104,7 +93,7 @@ public class TimberAndTankerTests : Scene
         Engine.TriggerEnter(kraz.gameObject, end.gameObject);
         Assert.Equal(1000, ObscuredPrefs.GetInt("valuta"));
 
-        Engine.TriggerEnter(Hitch("TruckKraz"), timberTrailer.gameObject);
+        Hitch(timberTrailer, "TruckKraz");
         Engine.TriggerEnter(kraz.gameObject, start.gameObject);
         Assert.True(start.panel.activeSelf && start.buttuns0.activeSelf);
         start.Cel1Car0();
@@ -133,7 +122,7 @@ public class TimberAndTankerTests : Scene
         Engine.TriggerEnter(zil.gameObject, depot.gameObject);
         Assert.True(depot.panel.activeSelf && depot.buttunsLS1.activeSelf && !depot.buttunsLS2.activeSelf);
         depot.Car10();
-        Engine.TriggerEnter(Hitch("Truck2"), cistern.gameObject);
+        Hitch(cistern, "Truck2");
         Assert.Equal(2, cistern.trailerzilstatus);
         Engine.TriggerEnter(zil.gameObject, finish.gameObject);
         Assert.Equal(21000, ObscuredPrefs.GetInt("valuta"));

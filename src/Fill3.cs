@@ -143,6 +143,14 @@ public class Fill3 : MonoBehaviour {
              textz.gameObject.active = true;
          }
 
+         if (other.gameObject.tag == "Car13")
+         {
+             car4.enabled = true;
+             Button4.gameObject.active = true;
+             zalit = car4.bak - car4.BenzinC10;
+             textz.gameObject.active = true;
+         }
+
          if (other.gameObject.tag == "Car12")
          {
              car5.enabled = true;
@@ -306,8 +314,9 @@ public class Fill3 : MonoBehaviour {
 
      /// <summary>
      /// Runs when any collider leaves, regardless of tag. It disables every car script the entry
-     /// handler can enable but keeps zalit, so a later Fill without a new entry reuses the old
-     /// amount.
+     /// handler can enable, except the truck that carries this tanker (the Kamaz's car4, or the
+     /// Zil131's car18 when its fill1 is this one), but keeps zalit, so a later Fill without a new
+     /// entry reuses the old amount.
      /// </summary>
      void OnTriggerExit(Collider other)
      {
@@ -348,7 +357,7 @@ public class Fill3 : MonoBehaviour {
          car15.enabled = false;
          car16.enabled = false;
          car17.enabled = false;
-         car18.enabled = false;
+         if (car18.fill1 != this) car18.enabled = false;
          car19.enabled = false;
          car20.enabled = false;
      }
@@ -437,10 +446,6 @@ public class Fill3 : MonoBehaviour {
      }
 
    
-     /// <summary>
-     /// Unlike the others, this car field is never enabled by the entry handler and has no tag
-     /// there. It uses zalit from whichever vehicle set it last.
-     /// </summary>
      public void Fill4()
      {
          if (toplivoz3 >= zalit && thiscar)

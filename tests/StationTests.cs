@@ -2,7 +2,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>S1: refuelling a parked car from the tanker that the Kamaz carries.</summary>
+/// <summary>S1: refuelling a parked car from the tanker that the Kamaz or the Zil131 carries.</summary>
 public class StationTests : Scene
 {
     Kamaz kamaz;
@@ -64,5 +64,47 @@ public class StationTests : Scene
         fill.Fill33();
         Assert.Equal(35f, gaz69.BenzinC5);
         Assert.True(fill.error.activeSelf);
+    }
+
+    [Fact]
+    public void Zil131TankerServesCarsAndTheKamazAndStaysWithItsTruck()
+    {
+        Make<Weather>("Weather");
+        ObscuredPrefs.SetFloat("toplivoz3", 1000);
+        PlayerPrefs.SetFloat("BenzinC5", 20);
+        PlayerPrefs.SetFloat("BenzinC10", 10);
+        var zil = Make<Zil131>("Zil131", "Car10");
+        fill = zil.fill1;
+        zil.benzskript = fill.gameObject;
+        fill.max_t = 4000;
+        fill.textmesh = Make<ObjectNameView>("tanker stock");
+        // The Kamaz carries a tanker of its own.
+        fill.car4.fill3 = new GameObject("Kamaz tanker").AddComponent<Fill3>();
+        zil.carController.canControl = true;
+        Engine.Frame();
+
+        gaz69 = fill.car3;
+        gaz69.gameObject.tag = "Car3";
+        gaz69.bak = 60;
+        Engine.TriggerEnter(gaz69.gameObject, fill.gameObject);
+        fill.Fill33();
+        Assert.Equal(60f, gaz69.BenzinC5);
+        Engine.TriggerExit(gaz69.gameObject, fill.gameObject);
+        Engine.Frame();
+        Assert.True(zil.enabled && fill.thiscar);
+
+        kamaz = fill.car4;
+        kamaz.gameObject.tag = "Car13";
+        kamaz.bak = 60;
+        Engine.TriggerEnter(kamaz.gameObject, fill.gameObject);
+        Assert.True(fill.Button4.activeSelf);
+        Assert.Equal(50f, fill.zalit);
+        fill.Fill4();
+        Assert.Equal(60f, kamaz.BenzinC10);
+        Assert.Equal(910f, ObscuredPrefs.GetFloat("toplivoz3"));
+
+        zil.carController.canControl = false;
+        Engine.Frame();
+        Assert.False(fill.gameObject.activeSelf || fill.thiscar || fill.Button4.activeSelf);
     }
 }

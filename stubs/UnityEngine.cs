@@ -413,6 +413,7 @@ namespace UnityEngine
                 return rect;
             }
             if (typeof(UI.Graphic).IsAssignableFrom(componentType) || typeof(UI.Selectable).IsAssignableFrom(componentType)) AddComponent(typeof(RectTransform));
+            if (typeof(Joint).IsAssignableFrom(componentType) && GetComponent<Rigidbody>() == null) AddComponent(typeof(Rigidbody));
             var c = (Component)Activator.CreateInstance(componentType, true);
             c.gameObject = this;
             components.Add(c);

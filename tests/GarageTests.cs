@@ -403,8 +403,6 @@ public class TrailerTests : Scene
     public void StakesSwingFreeWhileLogsAreLoaded()
     {
         var stakes = Make<stoyka>();
-        stakes.stoykaob.gameObject.AddComponent<Rigidbody>();
-        stakes.stoykaob2.gameObject.AddComponent<Rigidbody>();
         Engine.Frame();
         Assert.True(stakes.stoykaob.useLimits && stakes.stoykaob2.useLimits);
         stakes.bravna.SetActive(true);

@@ -132,12 +132,11 @@ public class CH_Niva : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// damagecarC2 is saved before Update copies the reset damage into it, so this writes the value
-	/// from the previous frame. Torque is restored only at 1000 damage or less.
+	/// This saves the controller's current damage. Torque is restored only at 1000 damage or less.
 	/// </summary>
 	public void Remont(){
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat("damagecarC2", damagecarC2);
+		PlayerPrefs.SetFloat("damagecarC2", carController.damageint);
 		if(carController.damageint <= 1000){
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -200,6 +199,20 @@ public class CH_Niva : MonoBehaviour {
 			}
 		}
 		if(carController.CoatingM == 0){
+			tuningObject.GetComponent<Renderer>().material.SetTexture("_MainTex", tundirt_clear);
+			Body.GetComponent<Renderer>().material.SetTexture("_DecalTex", null);
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}

@@ -126,12 +126,12 @@ public class Gaz2752 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// This saves the damage value copied in the previous Update. Engine torque is restored only
-	/// when damage is at most 1000.
+	/// This saves the controller's current damage. Engine torque is restored only when damage is
+	/// at most 1000.
 	/// </summary>
 	public void Remont(){
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat("damagecarC20", damagecarC20);
+		PlayerPrefs.SetFloat("damagecarC20", carController.damageint);
 		if(carController.damageint <= 1000){
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -189,6 +189,20 @@ public class Gaz2752 : MonoBehaviour {
 			}
 		}
 		if(carController.CoatingM == 0){
+			Body.GetComponent<Renderer>().material.SetTexture("_DecalTex", null);
+			tuningObject.GetComponent<Renderer>().material.SetTexture("_MainTex", tundirt_clear);
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}

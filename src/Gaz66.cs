@@ -69,12 +69,12 @@ public class Gaz66 : MonoBehaviour {
 		carController.totalGears = 5;
 	}
 	/// <summary>
-	/// This saves the damage from the previous frame. Torque returns to engineTorquestart only when
+	/// This saves the controller's current damage. Torque returns to engineTorquestart only when
 	/// damage is at most 1000, which also overrides the low-gear torque.
 	/// </summary>
 	public void Remont(){
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat("damagecarC9", damagecarC9);
+		PlayerPrefs.SetFloat("damagecarC9", carController.damageint);
 		if(carController.damageint <= 1000){
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -140,6 +140,10 @@ public class Gaz66 : MonoBehaviour {
 			}
 		}
 		if(carController.CoatingM == 0){
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}

@@ -137,7 +137,7 @@ public class Kamaz : MonoBehaviour
     public void Remont()
     {
         carController.repairNow = true;
-        PlayerPrefs.SetFloat("damagecarC10", damagecarC10);
+        PlayerPrefs.SetFloat("damagecarC10", carController.damageint);
         if (carController.damageint <= 1000)
         {
             carController.engineTorque = carController.engineTorquestart;
@@ -243,10 +243,16 @@ public class Kamaz : MonoBehaviour
         //COATING
         if (carController.CoatingM == 0)
         {
+            wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_5.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_6.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
             Coating = 0;
             carController.maxspeed = maxspeedCar;
         }
-        // Only the six wheels get dirt here, and dirt stays until something else replaces it. Top
+        // Only the six wheels get dirt here, and dirt stays until CoatingM 0 cleans it. Top
         // speed is 60 on type 1 ground and 30 on type 2.
         if (carController.CoatingM == 1)
         {

@@ -104,7 +104,7 @@ public class Kraz : MonoBehaviour
     public void Remont()
     {
         carController.repairNow = true;
-        PlayerPrefs.SetFloat("damagecarC17", damagecarC17);
+        PlayerPrefs.SetFloat("damagecarC17", carController.damageint);
         if (carController.damageint <= 1000)
         {
             carController.engineTorque = carController.engineTorquestart;
@@ -203,6 +203,12 @@ public class Kraz : MonoBehaviour
         //COATING
         if (carController.CoatingM == 0)
         {
+            wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_5.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_6.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
             Coating = 0;
             carController.maxspeed = maxspeedCar;
         }

@@ -150,7 +150,7 @@ public class Luaz : MonoBehaviour
     public void Remont()
     {
         carController.repairNow = true;
-        PlayerPrefs.SetFloat("damagecarC4", damagecarC4);
+        PlayerPrefs.SetFloat("damagecarC4", carController.damageint);
         if (carController.damageint <= 1000)
         {
             carController.engineTorque = carController.engineTorquestart;
@@ -248,6 +248,20 @@ public class Luaz : MonoBehaviour
         //COATING
         if (carController.CoatingM == 0)
         {
+            tuningObject.GetComponent<Renderer>().material.SetTexture("_MainTex", tundirt_clear);
+            Body.GetComponent<Renderer>().material.SetTexture("_DecalTex", null);
+            wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel2_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel2_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel2_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel3_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel3_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel3_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
             Coating = 0;
             carController.maxspeed = maxspeedCar;
         }

@@ -106,9 +106,8 @@ public class MTZ82 : MonoBehaviour
     {
         carController.repairNow = true;
 
-        // Saves the field value, which Update copied from damageint before the zone zeroed it; the
-        // zero is only written on the next controlled frame.
-        PlayerPrefs.SetFloat("damagecarC18", damagecarC18);
+        // Saves the controller's current damage, so a zone's zero is written at once.
+        PlayerPrefs.SetFloat("damagecarC18", carController.damageint);
 
        
         // Torque is restored only when damage is at most 1000, matching the threshold of the
@@ -249,13 +248,16 @@ public class MTZ82 : MonoBehaviour
 
         if (carController.CoatingM == 0)
         {
+            wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
             Coating = 0;
 
             carController.maxspeed = maxspeedCar;
         }
 
-        // Wheel textures become dirty on surface 1 and are not switched back to clean on other
-        // surfaces.
+        // Wheel textures become dirty on surface 1 and are switched back to clean on surface 0.
         if (carController.CoatingM == 1)
         {
 

@@ -192,9 +192,8 @@ public class Maz500 : MonoBehaviour
     {
         carController.repairNow = true;
 
-        // Writes the damage copied in the last controlled frame, not the zero just set in the
-        // repair zone.
-        PlayerPrefs.SetFloat("damagecarC11", damagecarC11);
+        // Writes the controller's current damage, including the zero just set in the repair zone.
+        PlayerPrefs.SetFloat("damagecarC11", carController.damageint);
 
         //If Repair Now used.
         if (carController.damageint <= 1000)
@@ -349,6 +348,10 @@ public class Maz500 : MonoBehaviour
 
         if (carController.CoatingM == 0)
         {
+            wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
             Coating = 0;
 
             carController.maxspeed = maxspeedCar;
@@ -357,7 +360,7 @@ public class Maz500 : MonoBehaviour
         if (carController.CoatingM == 1)
         {
 
-            // All four wheels switch to the dirty texture on surface 1 and stay dirty afterwards.
+            // All four wheels switch to the dirty texture on surface 1 and stay dirty until surface 0.
             wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelDirt);
             wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelDirt);
             wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelDirt);

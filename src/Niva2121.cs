@@ -204,9 +204,8 @@ public class Niva2121 : MonoBehaviour
     {
         carController.repairNow = true;
 
-        // Writes the previously copied damage; the zero reaches the save on the next controlled
-        // frame.
-        PlayerPrefs.SetFloat("damagecarC3", damagecarC3);
+        // Writes the controller's current damage, so the zero is saved at once.
+        PlayerPrefs.SetFloat("damagecarC3", carController.damageint);
 
         //If Repair Now used.
         if (carController.damageint <= 1000)
@@ -339,6 +338,20 @@ public class Niva2121 : MonoBehaviour
 
         if (carController.CoatingM == 0)
         {
+            tuningObject.GetComponent<Renderer>().material.SetTexture("_MainTex", tundirt_clear);
+            Body.GetComponent<Renderer>().material.SetTexture("_DecalTex", null);
+            wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel2_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel2_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel2_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel3_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel3_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+            wheel3_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
             Coating = 0;
 
             carController.maxspeed = maxspeedCar;

@@ -100,8 +100,8 @@ public class T150 : MonoBehaviour
     {
         carController.repairNow = true;
 
-        // Writes the previously copied damage, not the zero just set.
-        PlayerPrefs.SetFloat("damagecarC19", damagecarC19);
+        // Writes the controller's current damage, including the zero just set.
+        PlayerPrefs.SetFloat("damagecarC19", carController.damageint);
 
         //If Repair Now used.
         if (carController.damageint <= 1000)
@@ -241,6 +241,10 @@ public class T150 : MonoBehaviour
 
         if (carController.CoatingM == 0)
         {
+            wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+            wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
             Coating = 0;
 
             carController.maxspeed = maxspeedCar;

@@ -163,7 +163,7 @@ public class Uaz3303 : MonoBehaviour
 	public void Remont()
 	{
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat ("damagecarC7", damagecarC7);
+		PlayerPrefs.SetFloat ("damagecarC7", carController.damageint);
 		if (carController.damageint <= 1000) {
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -253,6 +253,10 @@ public class Uaz3303 : MonoBehaviour
 			// CoatingM is the surface under the truck: 0 restores the model's own top speed, 1
 			// (dirt) caps it at 60 and muddies the wheels, 2 caps it at 30.
 			if (carController.CoatingM == 0) {
+					wheel1.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_4.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
 					Coating = 0;
 					carController.maxspeed = maxspeedCar;
 			}

@@ -128,7 +128,7 @@ public class Uaz452 : MonoBehaviour {
 	public void Remont()
 	{
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat ("damagecarC6", damagecarC6);
+		PlayerPrefs.SetFloat ("damagecarC6", carController.damageint);
 		// Torque returns to its starting value only when damage is 1000 or less.
 		if (carController.damageint <= 1000) {
 			carController.engineTorque = carController.engineTorquestart;
@@ -199,6 +199,20 @@ public class Uaz452 : MonoBehaviour {
 			}
 		}
 			if (carController.CoatingM == 0) {
+					tuningObject.GetComponent<Renderer>().material.SetTexture("_MainTex", tundirt_clear);
+					Body.GetComponent<Renderer> ().material.SetTexture ("_DecalTex", null);
+					wheel1.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_4.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel2_2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel2_3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel2_4.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3_2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3_3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3_4.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
 					Coating = 0;
 					carController.maxspeed = maxspeedCar;
 			}

@@ -156,7 +156,7 @@ public class Uaz469 : MonoBehaviour {
 	public void Remont()
 	{
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat ("damagecarC8", damagecarC8);
+		PlayerPrefs.SetFloat ("damagecarC8", carController.damageint);
 		if (carController.damageint <= 1000) {
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -227,10 +227,24 @@ public class Uaz469 : MonoBehaviour {
 			}
 		}
 			if (carController.CoatingM == 0) {
+					tuningObject.GetComponent<Renderer>().material.SetTexture("_MainTex", tundirt_clear);
+					Body.GetComponent<Renderer> ().material.SetTexture ("_DecalTex", null);
+					wheel1.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel1_4.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear);
+					wheel2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel2_2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel2_3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel2_4.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3_2.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3_3.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
+					wheel3_4.GetComponent<Renderer> ().material.SetTexture("_MainTex", WheelClear2);
 					Coating = 0;
 					carController.maxspeed = maxspeedCar;
 			}
-			// Dirt muddies all wheel sets, the tuning part and the body decal; nothing here
+			// Dirt muddies all wheel sets, the tuning part and the body decal; CoatingM 0
 			// switches them back to clean.
 			if (carController.CoatingM == 1) {
 				

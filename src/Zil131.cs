@@ -103,9 +103,8 @@ public class Zil131 : MonoBehaviour {
 	public void Remont()
 	{
 		carController.repairNow = true;
-		// This saves the value cached in Update, which can be older than the damage cleared just
-		// before the call.
-		PlayerPrefs.SetFloat ("damagecarC13", damagecarC13);
+		// This saves the controller's current damage, including a zero set just before the call.
+		PlayerPrefs.SetFloat ("damagecarC13", carController.damageint);
 		// Torque comes back only at 1000 damage or less.
 		if (carController.damageint <= 1000) {
 			carController.engineTorque = carController.engineTorquestart;
@@ -200,12 +199,18 @@ public class Zil131 : MonoBehaviour {
 
 		//Сцепление
 		if (carController.CoatingM == 0) {
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_5.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_6.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}
 
 		if (carController.CoatingM == 1) {
-			// Dirt textures are set but never changed back to WheelClear when the ground turns
+			// Dirt textures are set here and changed back to WheelClear when the ground turns
 			// smooth.
 			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelDirt);
 			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelDirt);

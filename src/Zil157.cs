@@ -85,7 +85,7 @@ public class Zil157 : MonoBehaviour {
 	public void Remont()
 	{
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat ("damagecarC14", damagecarC14);
+		PlayerPrefs.SetFloat ("damagecarC14", carController.damageint);
 		// Engine torque comes back only at 1000 damage or less.
 		if (carController.damageint <= 1000) {
 			carController.engineTorque = carController.engineTorquestart;
@@ -169,6 +169,12 @@ public class Zil157 : MonoBehaviour {
 
 		//Сцепление
 		if (carController.CoatingM == 0) {
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_5.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_6.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}

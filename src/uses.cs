@@ -141,9 +141,9 @@ public class UazPat : MonoBehaviour {
 
 	public void Remont () {   
 		carController.repairNow = true;
-		// This saves the script's cached damage, which is refreshed only in Update, so on the
-		// first repair frame it can still hold the pre-repair value.
-		PlayerPrefs.SetFloat("damagecarC1",damagecarC1);
+		// This saves the controller's current damage, not the script's cached copy, which is
+		// refreshed only in Update.
+		PlayerPrefs.SetFloat("damagecarC1",carController.damageint);
 		// Torque is restored only when damage is at or below 1000. Called from elsewhere with
 		// heavier damage, Remont flags the repair but leaves torque as it is.
 		if(carController.damageint <= 1000f){
@@ -245,9 +245,23 @@ public class UazPat : MonoBehaviour {
 		else{
 			dho.gameObject.active = false;
 		}
-		// CoatingM 0 restores the vehicle's own top speed. Dirt textures applied under CoatingM 1
-		// are not swapped back here.
+		// CoatingM 0 restores the vehicle's own top speed and swaps back the dirt textures applied
+		// under CoatingM 1.
 		if(carController.CoatingM ==0){
+			Body.GetComponent<Renderer>().material.SetTexture("_DecalTex", null);
+			tuningObject.GetComponent<Renderer>().material.SetTexture("_MainTex", tundirt_clear);
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel2_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
+			wheel3_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear2);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}
@@ -384,7 +398,7 @@ public class Ural4320 : MonoBehaviour {
 	}
 	public void Remont () {   
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat("damagecarC15",damagecarC15);
+		PlayerPrefs.SetFloat("damagecarC15",carController.damageint);
 		if(carController.damageint <= 1000f){
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -470,6 +484,12 @@ public class Ural4320 : MonoBehaviour {
 			}
 		}
 		if(carController.CoatingM ==0){
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_5.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_6.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}
@@ -583,7 +603,7 @@ public class UralNext : MonoBehaviour {
 	}
 	public void Remont () {   
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat("damagecarC16",damagecarC16);
+		PlayerPrefs.SetFloat("damagecarC16",carController.damageint);
 		if(carController.damageint <= 1000f){
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -658,6 +678,12 @@ public class UralNext : MonoBehaviour {
 			}
 		}
 		if(carController.CoatingM ==0){
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_5.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_6.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}
@@ -753,7 +779,7 @@ public class Zil130 : MonoBehaviour {
 	}
 	public void Remont () {   
 		carController.repairNow = true;
-		PlayerPrefs.SetFloat("damagecarC12",damagecarC12);
+		PlayerPrefs.SetFloat("damagecarC12",carController.damageint);
 		if(carController.damageint <= 1000f){
 			carController.engineTorque = carController.engineTorquestart;
 		}
@@ -826,6 +852,10 @@ public class Zil130 : MonoBehaviour {
 			}
 		}
 		if(carController.CoatingM ==0){
+			wheel1.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_2.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_3.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
+			wheel1_4.GetComponent<Renderer>().material.SetTexture("_MainTex", WheelClear);
 			Coating = 0;
 			carController.maxspeed = maxspeedCar;
 		}

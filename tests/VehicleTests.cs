@@ -225,6 +225,14 @@ public class VehicleTests : Scene
         Engine.Frame();
         Assert.Equal(30f, car.carController.maxspeed);
         Assert.Equal(2, car.Coating);
+        // Back on clean ground the car shows its clean textures and no dirt decal.
+        car.carController.CoatingM = 0;
+        Engine.Frame();
+        Assert.Equal(90f, car.carController.maxspeed);
+        Assert.Null(Tex(car.Body, "_DecalTex"));
+        Assert.Same(car.WheelClear, Tex(car.wheel1_3));
+        Assert.Same(car.WheelClear2, Tex(car.wheel3_4));
+        Assert.Same(car.tundirt_clear, Tex(car.tuningObject));
     }
 
     [Fact]

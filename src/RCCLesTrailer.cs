@@ -129,7 +129,7 @@ public class RCCLesTrailer : MonoBehaviour
 
     void WheelAlign()
     {
-        if (carController.sleepingRigid)
+        if (carController != null && carController.sleepingRigid)
         {
             return;
         }
@@ -165,6 +165,7 @@ public class RCCLesTrailer : MonoBehaviour
 
     private void FixedUpdate()
     {
+        if (carController == null) return;
         foreach (WheelCollider wheel in wheelColliders)
         {
             wheel.motorTorque = carController.gasInput;

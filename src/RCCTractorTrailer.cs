@@ -92,8 +92,7 @@ public class RCCTractorTrailer : MonoBehaviour
 			characterJoint.connectedBody = Truckmodel1;
 
             
-            // carController is read every frame by WheelAlign and FixedUpdate, so it must already
-            // be assigned before the first coupling.
+            // WheelAlign and FixedUpdate read carController every frame once it is assigned here.
             carController = TruckmodelCC1;
 		zadpricep.GetComponent<Rigidbody>().isKinematic = false;
 
@@ -204,7 +203,7 @@ public class RCCTractorTrailer : MonoBehaviour
 	void WheelAlign()
 	{
 		// Alignment pauses while the controlling truck's rigidbody sleeps.
-		if (carController.sleepingRigid)
+		if (carController != null && carController.sleepingRigid)
 			return;
 
 		if (wheelColliders.Length > 0)
@@ -234,6 +233,7 @@ public class RCCTractorTrailer : MonoBehaviour
 	}
 	void FixedUpdate()
 	{
+		if (carController == null) return;
 		for (int i = 0; i < wheelColliders.Length; i++)
 		{
 			// Runs coupled or not, feeding the truck's gas input straight in as torque from

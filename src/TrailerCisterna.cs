@@ -153,9 +153,8 @@ public class TrailerCisterna : MonoBehaviour
     /// </summary>
     void WheelAlign()
     {
-        // carController is only set when a truck hitches, so this needs a truck to have been
-        // attached first.
-        if (carController.sleepingRigid)
+        // carController is only set when a truck hitches; until then the wheels are aligned.
+        if (carController != null && carController.sleepingRigid)
         {
             return;
         }
@@ -204,6 +203,7 @@ public class TrailerCisterna : MonoBehaviour
     /// </summary>
     private void FixedUpdate()
     {
+        if (carController == null) return;
         foreach (WheelCollider wheel in wheelColliders)
         {
             // First of all, let's apply motor torque to wheels.

@@ -154,8 +154,8 @@ public class TrailerKamaz : MonoBehaviour
     /// </summary>
     void WheelAlign()
     {
-        // This requires carController, which is only assigned when a truck hitches.
-        if (carController.sleepingRigid)
+        // carController is only assigned when a truck hitches; until then the wheels are aligned.
+        if (carController != null && carController.sleepingRigid)
         {
             return;
         }
@@ -203,6 +203,7 @@ public class TrailerKamaz : MonoBehaviour
     /// </summary>
     private void FixedUpdate()
     {
+        if (carController == null) return;
         foreach (WheelCollider wheel in wheelColliders)
         {
             // First of all, let's apply motor torque to wheels.

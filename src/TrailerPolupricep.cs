@@ -147,7 +147,7 @@ public class TrailerPolupricep : MonoBehaviour
     /// </summary>
     void WheelAlign()
     {
-        if (carController.sleepingRigid)
+        if (carController != null && carController.sleepingRigid)
         {
             return;
         }
@@ -194,6 +194,7 @@ public class TrailerPolupricep : MonoBehaviour
     /// </summary>
     private void FixedUpdate()
     {
+        if (carController == null) return;
         foreach (WheelCollider wheel in wheelColliders)
         {
             // First of all, let's apply motor torque to wheels.

@@ -232,9 +232,8 @@ public class TrailerZIL : MonoBehaviour
 	/// </summary>
 	private void WheelAlign()
 	{
-		// carController is null until the first hitch, so this line needs a truck to have been
-		// hitched before any frame runs.
-		if (this.carController.sleepingRigid)
+		// carController is null until the first hitch; until then the wheels are aligned every frame.
+		if (this.carController != null && this.carController.sleepingRigid)
 		{
 			return;
 		}
@@ -265,6 +264,7 @@ public class TrailerZIL : MonoBehaviour
 
 	private void FixedUpdate()
 	{
+		if (this.carController == null) return;
 		WheelCollider[] wheelColliders = this.wheelColliders;
 		for (int i = 0; i < wheelColliders.Length; i++)
 		{

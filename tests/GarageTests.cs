@@ -294,18 +294,20 @@ public class TrailerTests : Scene
     public void DrivenTruckHitchesTheTrailerAndNoFreesIt()
     {
         var trailer = Trailer<TrailerZIL>();
+        trailer.carController = null;  // empty in the scene until a truck hitches
         var rear = trailer.zadpricep.GetComponent<Rigidbody>();
         var body = trailer.GetComponent<Rigidbody>();
         var wheel = new GameObject("Wheel").AddComponent<WheelCollider>();
         trailer.wheelColliders = new[] { wheel };
         trailer.wheelTransforms = new[] { new GameObject("WheelMesh").transform };
         Engine.Frame();
+        Assert.Empty(Engine.Errors);
+        Assert.Equal(new Vector3(0, -0.1f, 0), trailer.wheelTransforms[0].position);
         Assert.True(body.isKinematic && rear.isKinematic && !trailer.physics.activeSelf);
 
         trailer.TruckmodelCC3.canControl = true;
         trailer.TruckmodelCC3.gasInput = 0.7f;
         Hitch(trailer, "Truck3");
-        Engine.Errors.Clear();
         Engine.Frame();
         Assert.Empty(Engine.Errors);
         Assert.Equal(0.7f, wheel.motorTorque);
@@ -357,7 +359,9 @@ public class TrailerTests : Scene
         {
             Engine.Reset();
             var trailer = Trailer<T>();
+            typeof(T).GetField("carController").SetValue(trailer, null);
             Engine.Frame();
+            Assert.Empty(Engine.Errors);
             drive(trailer);
             Hitch(trailer, tag);
             Engine.Frame();

@@ -375,6 +375,7 @@ public class Fill3 : MonoBehaviour {
          {
              car1.BenzinC2 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              // Saved straight away, so Start on the next run resumes from this stock.
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -385,6 +386,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car1.BenzinC2 += toplivoz3;
+             zalit -= toplivoz3;
              // The whole remaining stock goes into the car, so the stock is set to 0 instead of
              // subtracting.
              toplivoz3 = 0;
@@ -404,6 +406,7 @@ public class Fill3 : MonoBehaviour {
          {
              car2.BenzinC9 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -411,6 +414,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car2.BenzinC9 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -428,6 +432,7 @@ public class Fill3 : MonoBehaviour {
          {
              car3.BenzinC5 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -435,6 +440,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car3.BenzinC5 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -452,6 +458,7 @@ public class Fill3 : MonoBehaviour {
          {
              car4.BenzinC10 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -459,6 +466,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car4.BenzinC10 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -475,6 +483,7 @@ public class Fill3 : MonoBehaviour {
          {
              car5.BenzinC17 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -482,6 +491,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car5.BenzinC17 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -498,6 +508,7 @@ public class Fill3 : MonoBehaviour {
          {
              car6.BenzinC4 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -505,6 +516,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car6.BenzinC4 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -521,6 +533,7 @@ public class Fill3 : MonoBehaviour {
          {
              car7.BenzinC11 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -528,6 +541,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car7.BenzinC11 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -544,6 +558,7 @@ public class Fill3 : MonoBehaviour {
          {
              car8.BenzinC18 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -551,6 +566,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car8.BenzinC18 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -567,6 +583,7 @@ public class Fill3 : MonoBehaviour {
          {
              car9.BenzinC3 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -574,6 +591,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car9.BenzinC3 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -590,6 +608,7 @@ public class Fill3 : MonoBehaviour {
          {
              car10.BenzinC19 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -597,6 +616,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car10.BenzinC19 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -613,6 +633,7 @@ public class Fill3 : MonoBehaviour {
          {
              car11.BenzinC6 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -620,6 +641,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car11.BenzinC6 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -636,6 +658,7 @@ public class Fill3 : MonoBehaviour {
          {
              car12.BenzinC8 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -643,6 +666,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car12.BenzinC8 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -659,6 +683,7 @@ public class Fill3 : MonoBehaviour {
          {
              car13.BenzinC7 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -666,6 +691,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car13.BenzinC7 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -682,6 +708,7 @@ public class Fill3 : MonoBehaviour {
          {
              car14.BenzinC1 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -689,6 +716,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car14.BenzinC1 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -705,6 +733,7 @@ public class Fill3 : MonoBehaviour {
          {
              car15.BenzinC15 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -712,6 +741,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car15.BenzinC15 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -728,6 +758,7 @@ public class Fill3 : MonoBehaviour {
          {
              car16.BenzinC16 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -735,6 +766,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car16.BenzinC16 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -751,6 +783,7 @@ public class Fill3 : MonoBehaviour {
          {
              car17.BenzinC12 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -758,6 +791,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car17.BenzinC12 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -774,6 +808,7 @@ public class Fill3 : MonoBehaviour {
          {
              car18.BenzinC13 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -781,6 +816,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car18.BenzinC13 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -797,6 +833,7 @@ public class Fill3 : MonoBehaviour {
          {
              car19.BenzinC14 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -804,6 +841,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car19.BenzinC14 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
@@ -820,6 +858,7 @@ public class Fill3 : MonoBehaviour {
          {
              car20.BenzinC20 += zalit;
              toplivoz3 -= zalit;
+             zalit = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);
              Social.ReportProgress("YOUR_ACHIEVEMENT_ID", 100, (bool success) => { });
@@ -827,6 +866,7 @@ public class Fill3 : MonoBehaviour {
          else if (toplivoz3 <= zalit && toplivoz3 >= 1 && thiscar)
          {
              car20.BenzinC20 += toplivoz3;
+             zalit -= toplivoz3;
              toplivoz3 = 0;
              successfully.gameObject.active = true;
              ObscuredPrefs.SetFloat("toplivoz3", toplivoz3);

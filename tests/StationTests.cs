@@ -46,6 +46,10 @@ public class StationTests : Scene
         Assert.True(fill.successfully.activeSelf);
         Engine.Frame();
         Assert.Equal("0960/4000", fill.textmesh.text);
+        // A second press while the car stays adds nothing more.
+        fill.Fill33();
+        Assert.Equal(60f, gaz69.BenzinC5);
+        Assert.Equal(960f, ObscuredPrefs.GetFloat("toplivoz3"));
 
         fill.Exit();
         Assert.False(fill.Button3.activeSelf);

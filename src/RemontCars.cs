@@ -360,6 +360,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car1.damagecarC2 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car1.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			// The new stock is saved under kungName before Remont runs, so the deduction persists
@@ -375,6 +376,7 @@ public class RemontCars : MonoBehaviour {
 			// amount, so the two values stay in step.
 			car1.damagecarC2 = car1.damagecarC2 - remontchasti;
 			car1.carController.damageint = car1.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -388,6 +390,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car2.damagecarC9 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car2.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -397,6 +400,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car2.damagecarC9 = car2.damagecarC9 - remontchasti;
 			car2.carController.damageint = car2.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -410,6 +414,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car3.damagecarC5 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car3.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -419,6 +424,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car3.damagecarC5 = car3.damagecarC5 - remontchasti;
 			car3.carController.damageint = car3.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -432,6 +438,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car4.damagecarC10 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car4.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -441,6 +448,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car4.damagecarC10 = car4.damagecarC10 - remontchasti;
 			car4.carController.damageint = car4.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -454,6 +462,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car5.damagecarC17 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car5.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -463,6 +472,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car5.damagecarC17 = car5.damagecarC17 - remontchasti;
 			car5.carController.damageint = car5.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -476,6 +486,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car6.damagecarC4 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car6.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -485,6 +496,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car6.damagecarC4 = car6.damagecarC4 - remontchasti;
 			car6.carController.damageint = car6.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -498,6 +510,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car7.damagecarC11 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car7.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -507,6 +520,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car7.damagecarC11 = car7.damagecarC11 - remontchasti;
 			car7.carController.damageint = car7.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -520,6 +534,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car8.damagecarC18 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car8.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -529,6 +544,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car8.damagecarC18 = car8.damagecarC18 - remontchasti;
 			car8.carController.damageint = car8.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -542,6 +558,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car9.damagecarC3 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car9.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -551,6 +568,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car9.damagecarC3 = car9.damagecarC3 - remontchasti;
 			car9.carController.damageint = car9.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -564,6 +582,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car10.damagecarC19 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car10.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -573,6 +592,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car10.damagecarC19 = car10.damagecarC19 - remontchasti;
 			car10.carController.damageint = car10.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -586,6 +606,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car11.damagecarC6 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car11.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -595,6 +616,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car11.damagecarC6 = car11.damagecarC6 - remontchasti;
 			car11.carController.damageint = car11.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -608,6 +630,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car12.damagecarC8 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car12.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -617,6 +640,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car12.damagecarC8 = car12.damagecarC8 - remontchasti;
 			car12.carController.damageint = car12.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -630,6 +654,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car13.damagecarC7 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car13.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -639,6 +664,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car13.damagecarC7 = car13.damagecarC7 - remontchasti;
 			car13.carController.damageint = car13.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -652,6 +678,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car14.damagecarC1 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car14.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -661,6 +688,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car14.damagecarC1 = car14.damagecarC1 - remontchasti;
 			car14.carController.damageint = car14.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -674,6 +702,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car15.damagecarC15 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car15.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -683,6 +712,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car15.damagecarC15 = car15.damagecarC15 - remontchasti;
 			car15.carController.damageint = car15.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -696,6 +726,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car16.damagecarC16 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car16.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -705,6 +736,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car16.damagecarC16 = car16.damagecarC16 - remontchasti;
 			car16.carController.damageint = car16.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -718,6 +750,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car17.damagecarC12 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car17.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -727,6 +760,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car17.damagecarC12 = car17.damagecarC12 - remontchasti;
 			car17.carController.damageint = car17.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -740,6 +774,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car18.damagecarC13 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car18.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -749,6 +784,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car18.damagecarC13 = car18.damagecarC13 - remontchasti;
 			car18.carController.damageint = car18.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -762,6 +798,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car19.damagecarC14 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car19.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -771,6 +808,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car19.damagecarC14 = car19.damagecarC14 - remontchasti;
 			car19.carController.damageint = car19.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -784,6 +822,7 @@ public class RemontCars : MonoBehaviour {
 		if (remontchasti >= zalit && thiscar == true) {
 			car20.damagecarC20 = 0;
 			remontchasti = remontchasti - zalit;
+			zalit = 0;
 			car20.carController.damageint = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);
@@ -793,6 +832,7 @@ public class RemontCars : MonoBehaviour {
 		else if (remontchasti <= zalit && remontchasti >= 1 && thiscar == true) {
 			car20.damagecarC20 = car20.damagecarC20 - remontchasti;
 			car20.carController.damageint = car20.carController.damageint - remontchasti;
+			zalit = zalit - remontchasti;
 			remontchasti = 0;
 			successfully.gameObject.SetActive(true);
 			ObscuredPrefs.SetFloat(kungName, remontchasti);

@@ -168,6 +168,9 @@ public class DeliveryTests : Scene
         Assert.Equal(0f, PlayerPrefs.GetFloat("damagecarC5"));
         Assert.Equal(1200f, ObscuredPrefs.GetFloat("remontchasti1"));
         Assert.True(rems.successfully.activeSelf);
+        // A second press while the car stays charges nothing more.
+        rems.Rem3();
+        Assert.Equal(1200f, ObscuredPrefs.GetFloat("remontchasti1"));
         Engine.Frame();
         Assert.Equal("1200/2250", rems.textmesh.text);
         rems.Exit();

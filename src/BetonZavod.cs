@@ -248,7 +248,7 @@ public class BetonZavod : MonoBehaviour {
 
     /// <summary>
     /// Hides every button set on any exit, so a panel opened for one rig does not stay up for the
-    /// next. buttuns44 and buttuns66 are not in this list.
+    /// next.
     /// </summary>
     void OnTriggerExit()
     {
@@ -259,7 +259,9 @@ public class BetonZavod : MonoBehaviour {
         buttuns1_2.gameObject.SetActive(false);
         buttuns2_2.gameObject.SetActive(false);
         buttuns4.gameObject.SetActive(false);
+        buttuns44.gameObject.SetActive(false);
         buttuns6.gameObject.SetActive(false);
+        buttuns66.gameObject.SetActive(false);
         buttuns7.gameObject.SetActive(false);
     }
 

@@ -213,13 +213,14 @@ public class Career : MonoBehaviour {
     }
 
     /// <summary>
-    /// Closes the panels and buttons on any exit. buttuns0 is not in this list.
+    /// Closes the panels and buttons on any exit.
     /// </summary>
     void OnTriggerExit() {
         panel.gameObject.SetActive(false);
         scepka.gameObject.SetActive(true);
         panel.gameObject.SetActive(false);
         panelerror.gameObject.SetActive(false);
+        buttuns0.gameObject.SetActive(false);
         buttuns1.gameObject.SetActive(false);
         buttuns2.gameObject.SetActive(false);
         buttuns3.gameObject.SetActive(false);

@@ -288,6 +288,12 @@ public class DeliveryTests : Scene
         Enter(zil130, sandFinish);
         Assert.Equal(9100, Money);
         Assert.Equal(0, career.card);
+
+        var ural = Car("Car15");
+        Enter(ural, career);
+        Assert.True(career.buttuns0.activeSelf);
+        Engine.TriggerExit(ural, career.gameObject);
+        Assert.False(career.buttuns0.activeSelf);
     }
 
     [Fact]

@@ -115,13 +115,13 @@ public class CatScene : MonoBehaviour
                 car17.BenzinC12 = 75;
                 PlayerPrefs.SetFloat("BenzinC12", 75);
                 car18.BenzinC13 = 37;
-                PlayerPrefs.SetFloat("BenzinC13", 45);
+                PlayerPrefs.SetFloat("BenzinC13", 37);
                 car19.BenzinC14 = 27;
                 PlayerPrefs.SetFloat("BenzinC14", 27);
                 car19.damagecarC14 = 2000;
                 PlayerPrefs.SetFloat("damagecarC14", 2000);
                 car20.BenzinC20 = 27;
-                PlayerPrefs.SetFloat("BenzinC20", 65);
+                PlayerPrefs.SetFloat("BenzinC20", 27);
                 ObscuredPrefs.SetFloat("remontchasti1", 2250);
                 ObscuredPrefs.SetFloat("remontchasti2", 4350);
                 ObscuredPrefs.SetFloat("remontchasti3", 1200);

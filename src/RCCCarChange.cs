@@ -208,6 +208,8 @@ public class RCCCarChange : MonoBehaviour{
 	void OnGUI(){
 
 		if (selectScreen) {
+			// A garage press made while browsing is dropped, so it does not act once a car is chosen.
+			selectscreenb = false;
 			GUIStyle style = GUI.skin.GetStyle ("Button");
 			style.alignment = TextAnchor.MiddleCenter;
 
@@ -260,6 +262,9 @@ public class RCCCarChange : MonoBehaviour{
 				selectb = false;
 			}
 		} else {
+			// Next and back pressed while driving are dropped, so they do not act in the garage later.
+			nextb = false;
+			backb = false;
 
 			if (selectscreenb) {
 				selectScreen = true;

@@ -27,8 +27,8 @@ public class MainCamera : MonoBehaviour {
 
     void Start()
     {
-        _rotY = transform.eulerAngles.y;
-        _rotX = transform.eulerAngles.x;
+        _rotY = transform.eulerAngles.x;
+        _rotX = transform.eulerAngles.y;
     }
 
     void LookAtTarget()
@@ -36,7 +36,7 @@ public class MainCamera : MonoBehaviour {
         // The angle named Y drives pitch around the X axis and the X angle drives yaw, matching
         // the finger swap below.
         Quaternion rotation = Quaternion.Euler(_rotY, 0, 0);
-        rotation *= Quaternion.Euler(0, _rotX, 0);
+        rotation = Quaternion.Euler(0, _rotX, 0) * rotation;
 
         
         transform.rotation = rotation;

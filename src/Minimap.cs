@@ -239,7 +239,7 @@ public class Minimap : MonoBehaviour
 			YRot = Vector2.up;
 			rotateValue = 0;
 			// Here the map stays north-up and only the marker turns with the car's heading.
-			playerImage.localEulerAngles = new Vector3(0, 0, player.eulerAngles.y);
+			playerImage.localEulerAngles = new Vector3(0, 0, -player.eulerAngles.y);
 		}
 	}
 }

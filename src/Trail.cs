@@ -75,7 +75,7 @@ public class Trail : MonoBehaviour
         prevousPosition = _transform.position;
     }
 
-    protected void OnDisable()
+    protected void OnDestroy()
     {
         if (mesh)
         {

@@ -200,7 +200,7 @@ public class SceneJobTests : Scene
         cars[1].transform.rotation = Quaternion.Euler(0, 90, 0);
         Engine.Frame();
         Engine.Frame();
-        Near(new Vector3(0, 0, 90), map.playerImage1.localEulerAngles);
+        Near(new Vector3(0, 0, 270), map.playerImage1.localEulerAngles); // -yaw, turned as the blips are
         Near(new Vector3(0, 50, 0), map.inBoundsRect.GetChild(0).localPosition);
         var farBlip = map.layers[0].GetChild(0);
         Near(new Vector3(0, 400, 0), farBlip.localPosition);
@@ -227,6 +227,7 @@ public class SceneJobTests : Scene
         Engine.TouchScreen(new Touch { deltaPosition = new Vector2(30, -20) });
         Engine.Frame();
         Assert.InRange(orbit.transform.position.y, 50, 70);
+        Assert.InRange(orbit.transform.right.y, -0.01f, 0.01f); // upright: no roll
         Near(target.position, orbit.transform.position + orbit.transform.forward * 200);
         Engine.TouchScreen(Finger(0, 0), Finger(200, 100));
         Engine.Frame();
@@ -398,6 +399,12 @@ public class SceneJobTests : Scene
         Assert.Equal(18, mesh.triangles.Length);
         Assert.True(mesh.vertices[0].x < 0 && mesh.vertices[1].x > 0);
         Near(new Vector3(0, 0.01f, -6), (mesh.vertices[6] + mesh.vertices[7]) / 2);
+        trail.enabled = false;
+        Engine.Frame();
+        trail.enabled = true;
+        trail.transform.position = new Vector3(0, 0, 10);
+        trail.UpdateTrail(0.02f, true);
+        Assert.True(mesh && mesh.vertices.Length > 0);
     }
 
     static T Painted<T>() where T : Component

@@ -34,8 +34,9 @@ public class CARsetGlobal : MonoBehaviour
     public GameObject car18;
 
     /// <summary>
-    /// Panel N pairs with car N by name only. Which panel is shown depends on GlobalVar.panel, but
-    /// which panels get destroyed depends on GlobalVar.car.
+    /// Panel N pairs with car N by name only. Which panel is shown depends on GlobalVar.panel. The
+    /// car block destroys the other panels only when GlobalVar.panel equals GlobalVar.car;
+    /// otherwise every panel stays in the scene and the panel section hides all but the chosen one.
     /// </summary>
     public GameObject car1panel;
 	public GameObject car2panel;
@@ -89,6 +90,8 @@ public class CARsetGlobal : MonoBehaviour
             DestroyObject(car16);
             DestroyObject(car17);
             DestroyObject(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 0)
+            {
             DestroyObject(car2panel);
             DestroyObject(car3panel);
             DestroyObject(car4panel);
@@ -106,6 +109,7 @@ public class CARsetGlobal : MonoBehaviour
             DestroyObject(car16panel);
             DestroyObject(car17panel);
             DestroyObject(car18panel);
+            }
         }
 		else
 		{
@@ -143,6 +147,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 1)
+            {
             Destroy(car1panel);
 			Destroy(car3panel);
 			Destroy(car4panel);
@@ -160,6 +166,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -186,6 +193,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 2)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car4panel);
@@ -203,6 +212,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -229,6 +239,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 3)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -246,6 +258,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -272,6 +285,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 4)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -289,6 +304,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -315,6 +331,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 5)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -332,6 +350,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -358,6 +377,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 6)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -375,6 +396,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -401,6 +423,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 7)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -418,6 +442,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -444,6 +469,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 8)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -461,6 +488,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -487,6 +515,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 9)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -504,6 +534,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -530,6 +561,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 10)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -547,6 +580,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -573,6 +607,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 11)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -590,6 +626,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -616,6 +653,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 12)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -633,6 +672,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -659,6 +699,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 13)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -676,6 +718,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -702,6 +745,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car16);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 14)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -719,6 +764,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car16panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -745,6 +791,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car15);
             Destroy(car17);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 15)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -762,6 +810,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car15panel);
 			Destroy(car17panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -788,6 +837,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car15);
             Destroy(car16);
             Destroy(car18);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 16)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -805,6 +856,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car15panel);
 			Destroy(car16panel);
 			Destroy(car18panel);
+            }
         }
 		else
 		{
@@ -833,6 +885,8 @@ public class CARsetGlobal : MonoBehaviour
             Destroy(car15);
             Destroy(car16);
             Destroy(car17);
+            if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 17)
+            {
             Destroy(car1panel);
 			Destroy(car2panel);
 			Destroy(car3panel);
@@ -850,6 +904,7 @@ public class CARsetGlobal : MonoBehaviour
 			Destroy(car15panel);
 			Destroy(car16panel);
 			Destroy(car17panel);
+            }
         }
         else
         {

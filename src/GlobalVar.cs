@@ -13,7 +13,7 @@ public class GlobalVar : MonoBehaviour
     /// </summary>
     public int pc;
     /// <summary>
-    /// car, panel, brevna and bagajs are neither read nor written by this class, so they start from
+    /// car, panel and brevna are neither read nor written by this class, so they start from
     /// their inspector value each session.
     /// </summary>
     public int car;
@@ -427,6 +427,7 @@ public class GlobalVar : MonoBehaviour
         grils = PlayerPrefs.GetInt("grils");
         bumpers = PlayerPrefs.GetInt("bumpers");
         zubis = PlayerPrefs.GetInt("zubis");
+        bagajs = PlayerPrefs.GetInt("bagajs");
         variaS = PlayerPrefs.GetInt("variaS");
         variaK = PlayerPrefs.GetInt("variaK");
         variaN = PlayerPrefs.GetInt("variaN");
@@ -762,6 +763,7 @@ public class GlobalVar : MonoBehaviour
         PlayerPrefs.SetInt("grils", grils);
         PlayerPrefs.SetInt("bumpers", bumpers);
         PlayerPrefs.SetInt("zubis", zubis);
+        PlayerPrefs.SetInt("bagajs", bagajs);
         PlayerPrefs.SetInt("variaS", variaS);
         PlayerPrefs.SetInt("variaK", variaK);
         PlayerPrefs.SetInt("variaN", variaN);
@@ -1092,6 +1094,7 @@ public class GlobalVar : MonoBehaviour
         PlayerPrefs.SetInt("grils", grils);
         PlayerPrefs.SetInt("bumpers", bumpers);
         PlayerPrefs.SetInt("zubis", zubis);
+        PlayerPrefs.SetInt("bagajs", bagajs);
         PlayerPrefs.SetInt("variaS", variaS);
         PlayerPrefs.SetInt("variaK", variaK);
         PlayerPrefs.SetInt("variaN", variaN);

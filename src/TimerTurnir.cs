@@ -45,14 +45,14 @@ public class TimerTurnir:MonoBehaviour
 		valuta=ObscuredPrefs.GetInt("valuta");
 
 
-		// Payout tiers: at most f1 pays valutared1, from f2 to f3 pays valutared2, at least f3
+		// Payout tiers: at most f1 pays valutared1, from f1 or f2 to f3 pays valutared2, at least f3
 		// pays valutared3.
 		if(finish==1 && t<=f1)
 		{
 			valuta=valuta+valutared1;
 		}
 
-		if (finish==1 && t>=f2 && t<=f3)
+		if (finish==1 && t>=f2 && t<=f3 || finish==1 && t>=f1 && t<=f3)
 		{
 			valuta=valuta+valutared2;
 		}

@@ -54,8 +54,8 @@ public class MenuTests : Scene, System.IDisposable
     [Fact]
     public void EveryFieldIsLoadedAndSavedUnderItsOwnName()
     {
-        // car, panel, brevna and bagajs are kept for the session only, as the class says.
-        var session = new[] { "car", "panel", "brevna", "bagajs" };
+        // car, panel and brevna are kept for the session only, as the class says.
+        var session = new[] { "car", "panel", "brevna" };
         var fields = typeof(GlobalVar).GetFields(BindingFlags.Instance | BindingFlags.Public)
             .Where(f => f.FieldType == typeof(int) && !session.Contains(f.Name)).ToList();
         for (int i = 0; i < fields.Count; i++) PlayerPrefs.SetInt(fields[i].Name, i + 1);
@@ -297,6 +297,11 @@ public class MenuTests : Scene, System.IDisposable
         Assert.Equal(18, Left(set).cars.Length);
         Assert.Equal(18, Left(set).panels.Length);
         Assert.DoesNotContain(Field(set, "car{0}").Concat(Field(set, "car{0}panel")), o => o.activeSelf);
+
+        Engine.Restart();
+        set = CarSceneFor(4, 2);
+        Assert.Equal(new[] { 4 }, Left(set).cars);
+        Assert.True(set.car3panel != null && set.car3panel.activeSelf, "the chosen panel shows");
     }
 
     // ---- M8 ----

@@ -48,6 +48,16 @@ public class TrialAndTextTests : Scene, IDisposable
         Assert.Equal(3100, ObscuredPrefs.GetInt("valuta"));
         timer.restarttur();
         Assert.Equal(3100, ObscuredPrefs.GetInt("valuta"));
+
+        // Between f1 and f2 the second medal shows and pays.
+        timer.f1 = 20;
+        Engine.TriggerEnter(car, timer.gameObject);
+        Engine.Run(30);
+        Engine.TriggerEnter(car, finish.gameObject);
+        Engine.Frame();
+        Assert.True(timer.m2.activeSelf && !timer.m1.activeSelf);
+        timer.restarttur();
+        Assert.Equal(5100, ObscuredPrefs.GetInt("valuta"));
     }
 
     [Fact]

@@ -9,7 +9,7 @@ using CodeStage.AntiCheat.Storage;
 /// and drains, and the carN fields are per-vehicle scripts whose zapravka flag allows refuelling.
 /// </summary>
 public class BenzovozCars : MonoBehaviour {
-	public ObjectNameView textmesh;
+	public TextMesh textmesh;
 	public int cistcar;
 	public ObscuredFloat toplivoz1;
 	public ObscuredFloat toplivoz2;

@@ -10,7 +10,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 /// </summary>
 public class Fill3 : MonoBehaviour {
 
-    public ObjectNameView textmesh;
+    public TextMesh textmesh;
     /// <summary>
     /// Stock capacity. AZS1 sets the stock to this value, and the counter in Update shows it as the
     /// denominator.

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class RemontCars : MonoBehaviour {
 
-	public ObjectNameView textmesh;
+	public TextMesh textmesh;
 
 	/// <summary>
 	/// max_t is the full parts stock that a purchase sets and that the counter shows as its

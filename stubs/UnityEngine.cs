@@ -623,6 +623,7 @@ namespace UnityEngine
         public Material[] materials { get => all ??= new[] { material }; set => all = value; }
     }
     public class MeshRenderer : Renderer { }
+    public class TextMesh : Component { public string text { get; set; } = ""; }
     public class MeshFilter : Component
     {
         Mesh current;

@@ -19,7 +19,7 @@ public class DeliveryTests : Scene
         ObscuredPrefs.SetInt("valuta", money);
         ObscuredPrefs.SetFloat("toplivoz3", 100);
         var fill = Make<Fill3>();
-        fill.textmesh = Make<ObjectNameView>("tanker stock");
+        fill.textmesh = Make<TextMesh>("tanker stock");
         fill.max_t = 4000;
         fill.valutared = 3000;
         Engine.Frame();
@@ -58,7 +58,7 @@ public class DeliveryTests : Scene
         PlayerPrefs.SetFloat("BenzinC5", fuel);
         station = Make<BenzovozCars>();
         station.cistcar = 1;
-        station.textmesh = Make<ObjectNameView>("station stock");
+        station.textmesh = Make<TextMesh>("station stock");
         station.max_t = 2000;
         gaz69 = WithRenderers(station.car3);
         gaz69.gameObject.tag = "Car3";
@@ -147,7 +147,7 @@ public class DeliveryTests : Scene
         // The Uaz3303 and the Ural4320 carry kungs of their own.
         rems.car13.rems = new GameObject("Uaz3303 kung").AddComponent<RemontCars>();
         rems.car15.rems = new GameObject("Ural4320 kung").AddComponent<RemontCars>();
-        rems.textmesh = Make<ObjectNameView>("parts stock");
+        rems.textmesh = Make<TextMesh>("parts stock");
         rems.kungName = "remontchasti1";
         rems.max_t = 2250;
         rems.valutared = 4000;

@@ -23,7 +23,7 @@ public class StationTests : Scene
         fill.car18.fill1 = other.AddComponent<Fill3>();
         fill.car18.benzskript = other;
         fill.max_t = 4000;
-        fill.textmesh = Make<ObjectNameView>("tanker stock");
+        fill.textmesh = Make<TextMesh>("tanker stock");
         gaz69 = fill.car3;
         gaz69.gameObject.tag = "Car3";
         gaz69.bak = 60;
@@ -81,7 +81,7 @@ public class StationTests : Scene
         fill = zil.fill1;
         zil.benzskript = fill.gameObject;
         fill.max_t = 4000;
-        fill.textmesh = Make<ObjectNameView>("tanker stock");
+        fill.textmesh = Make<TextMesh>("tanker stock");
         // The Kamaz carries a tanker of its own.
         fill.car4.fill3 = new GameObject("Kamaz tanker").AddComponent<Fill3>();
         zil.carController.canControl = true;

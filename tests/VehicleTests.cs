@@ -384,7 +384,7 @@ public class VehicleTests : Scene
         // The Zil131 carries a tanker of its own.
         kamaz.fill3.car18.fill1 = new GameObject("Zil131 tanker").AddComponent<Fill3>();
         kamaz.fill3.max_t = 4000;
-        kamaz.fill3.textmesh = Make<ObjectNameView>("tanker stock");
+        kamaz.fill3.textmesh = Make<TextMesh>("tanker stock");
         Engine.Frame();
         Assert.True(kamaz.fill3.gameObject.activeSelf);
         Assert.True(kamaz.fill3.thiscar);

@@ -11,28 +11,24 @@ public class stoyka : MonoBehaviour
 
 	public HingeJoint stoykaob2;
 
-	public stoyka()
-	{
-	}
-
 	private void Start()
 	{
 	}
 
 	private void Update()
 	{
-		if (this.bravna.gameObject.active)
+		if (bravna.gameObject.active)
 		{
 			// Interpolation is set only while loaded and left as it is after unloading.
-			this.stoykaob.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
-			this.stoykaob2.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
-			this.stoykaob.useLimits = false;
-			this.stoykaob2.useLimits = false;
+			stoykaob.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
+			stoykaob2.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
+			stoykaob.useLimits = false;
+			stoykaob2.useLimits = false;
 		}
 		else
 		{
-			this.stoykaob.useLimits = true;
-			this.stoykaob2.useLimits = true;
+			stoykaob.useLimits = true;
+			stoykaob2.useLimits = true;
 		}
 	}
 }

@@ -2,7 +2,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>S2-S7: stations, repairs and towing; D1, D3-D6: delivery jobs paid into "valuta".</summary>
+/// <summary>Stations, repairs and towing; the delivery jobs paid into "valuta".</summary>
 public class DeliveryTests : Scene
 {
     static int Money => ObscuredPrefs.GetInt("valuta");
@@ -12,7 +12,7 @@ public class DeliveryTests : Scene
     static void Enter(Object car, Component trigger) =>
         Engine.TriggerEnter(car is Component c ? c.gameObject : (GameObject)car, trigger.gameObject);
 
-    // ---- S2: buy tanker stock ----
+    // ---- buy tanker stock ----
 
     Fill3 Tanker(int money)
     {
@@ -46,7 +46,7 @@ public class DeliveryTests : Scene
         Assert.Equal(100f, ObscuredPrefs.GetFloat("toplivoz3"));
     }
 
-    // ---- S3, S4: fuel station ----
+    // ---- fuel station ----
 
     BenzovozCars station;
     Gaz69 gaz69;
@@ -130,7 +130,7 @@ public class DeliveryTests : Scene
         Assert.Equal(500, Money);
     }
 
-    // ---- S5, S6: repair truck ----
+    // ---- repair truck ----
 
     Gaz66 truck;
     RemontCars rems;
@@ -228,7 +228,7 @@ public class DeliveryTests : Scene
         Assert.Equal(1000, Money);
     }
 
-    // ---- S7: tow ----
+    // ---- tow ----
 
     [Fact]
     public void TowMovesTheSelectedCarForTheFee()
@@ -261,7 +261,7 @@ public class DeliveryTests : Scene
         Assert.True(spawn.remont2.activeSelf);
     }
 
-    // ---- D1: sand ----
+    // ---- sand ----
 
     Career career;
     CareerFinish sandFinish;
@@ -324,7 +324,7 @@ public class DeliveryTests : Scene
         Assert.Equal(0, career.card);
     }
 
-    // ---- D3: concrete ----
+    // ---- concrete ----
 
     BetonZavod zavod;
     BetonZavodFinish site;
@@ -382,7 +382,7 @@ public class DeliveryTests : Scene
         Assert.Equal(18100, Money);
     }
 
-    // ---- D4: mail ----
+    // ---- mail ----
 
     [Fact]
     public void MailJobPaysEachTargetAndFinishesWhenAllAreDone()
@@ -431,7 +431,7 @@ public class DeliveryTests : Scene
         Assert.False(pochta.finishJob.activeSelf);
     }
 
-    // ---- D5: shift bus ----
+    // ---- shift bus ----
 
     [Fact]
     public void BusShiftPaysAtTheSecondStop()
@@ -456,7 +456,7 @@ public class DeliveryTests : Scene
         Assert.True(stop2.panel.activeSelf);
     }
 
-    // ---- D6: farm and hay ----
+    // ---- farm and hay ----
 
     [Fact]
     public void FarmJobPaysForTheHaulAndFinishes()

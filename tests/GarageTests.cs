@@ -4,13 +4,13 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-/// <summary>G1-G5: garage preview, garage entry, tuning purchases, the store, Photon spawn.</summary>
+/// <summary>Garage preview, garage entry, tuning purchases, the store, Photon spawn.</summary>
 public class GarageTests : Scene
 {
     static Texture MainTex(GameObject go) => go.GetComponent<Renderer>().material.mainTexture;
     static GameObject Car(string tag) => new GameObject(tag) { tag = tag };
 
-    // ---- G1 ----
+    // ---- garage preview ----
 
     [Fact]
     public void GaragePreviewShowsTheChoiceAndTheCarKeepsIt()
@@ -71,7 +71,7 @@ public class GarageTests : Scene
         Assert.Equal(new[] { 2, 1, 1, 1, 6 }, new[] { "KuzovC11", "rest", "ColorC11", "KuzovC7", "ColorC7" }.Select(PlayerPrefs.GetInt));
     }
 
-    // ---- G2 ----
+    // ---- garage entry ----
 
     [Fact]
     public void DrivingIntoTheGarageOpensItAndTheGarageShowsThatCar()
@@ -113,7 +113,7 @@ public class GarageTests : Scene
         Assert.False(spawn1.car6.activeSelf || spawn1.car7.activeSelf || spawn1.panelcar6.activeSelf);
     }
 
-    // ---- G3 ----
+    // ---- tuning purchases ----
 
     [Fact]
     public void BuyingTuningTakesTheMoneyAndHidesTheBuyButton()
@@ -192,7 +192,7 @@ public class GarageTests : Scene
         Assert.Equal("0025000", bank.valutatext.text);
     }
 
-    // ---- G4 ----
+    // ---- the store ----
 
     [Fact]
     public void StoreGrantsACarOnlyWhenPaid()
@@ -223,7 +223,7 @@ public class GarageTests : Scene
         Assert.All(Enumerable.Range(1, 11), n => Assert.Equal(0, ObscuredPrefs.GetInt("car" + n)));
     }
 
-    // ---- G5 ----
+    // ---- Photon spawn ----
 
     static RCCCarControllerV2 Vehicle(string name, Vector3 at, bool driven)
     {
@@ -287,7 +287,7 @@ public class GarageTests : Scene
     }
 }
 
-/// <summary>T1-T2: hitching trailers, stakes, joint breaks, slot helpers.</summary>
+/// <summary>Hitching trailers, stakes, joint breaks, slot helpers.</summary>
 public class TrailerTests : Scene
 {
     [Fact]
@@ -401,7 +401,7 @@ public class TrailerTests : Scene
         Assert.Equal(0, trailer.trailerzilstatus);
     }
 
-    // ---- T2 ----
+    // ---- stakes, joint breaks, slot helpers ----
 
     [Fact]
     public void StakesSwingFreeWhileLogsAreLoaded()

@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>M2-M4, M6-M10: the global store, the menus and the pause.</summary>
+/// <summary>The global store, the menus and the pause.</summary>
 public class MenuTests : Scene, System.IDisposable
 {
     public void Dispose() => Assert.Empty(Engine.Errors);
@@ -21,7 +21,7 @@ public class MenuTests : Scene, System.IDisposable
 
     static bool[] Shown(params GameObject[] markers) => markers.Select(m => m.activeSelf).ToArray();
 
-    // ---- M2 ----
+    // ---- global store ----
 
     [Fact]
     public void GlobalStoreKeepsItsValuesThroughANewSceneAndANewStart()
@@ -92,7 +92,7 @@ public class MenuTests : Scene, System.IDisposable
         Assert.Equal(0, g.pc);
     }
 
-    // ---- M3 ----
+    // ---- settings menu ----
 
     [Fact]
     public void SettingsMenuAppliesSavesAndReappliesTheChoices()
@@ -181,7 +181,7 @@ public class MenuTests : Scene, System.IDisposable
         Assert.Equal(new[] { false, false, false, false }, Shown(s.c111, s.c222, s.c333, s.c444));
     }
 
-    // ---- M4 ----
+    // ---- quality toggle ----
 
     [Fact]
     public void QualityToggleSetsTheGlobalLevelAndTheEngineFollows()
@@ -203,7 +203,7 @@ public class MenuTests : Scene, System.IDisposable
         Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
     }
 
-    // ---- M6 ----
+    // ---- control panel choice ----
 
     [Fact]
     public void ControlPanelChoiceShowsItsPanel()
@@ -237,7 +237,7 @@ public class MenuTests : Scene, System.IDisposable
         Assert.False(panels.panel_1.activeSelf || panels.panel_2.activeSelf);
     }
 
-    // ---- M7 ----
+    // ---- car and dashboard choice ----
 
     static GameObject[] Field(CARsetGlobal set, string format) =>
         Enumerable.Range(1, 18).Select(i => (GameObject)typeof(CARsetGlobal).GetField(string.Format(format, i)).GetValue(set)).ToArray();
@@ -304,7 +304,7 @@ public class MenuTests : Scene, System.IDisposable
         Assert.True(set.car3panel != null && set.car3panel.activeSelf, "the chosen panel shows");
     }
 
-    // ---- M8 ----
+    // ---- map choice ----
 
     [Fact]
     public void PickedMapIsSavedTickedAndLoadedWithTimeAndSoundResumed()
@@ -389,7 +389,7 @@ public class MenuTests : Scene, System.IDisposable
         Assert.Equal("scene1", Engine.LevelRequested);
     }
 
-    // ---- M9 ----
+    // ---- pause ----
 
     [Fact]
     public void PauseStopsTimeAndSoundAndTheFinishShowsThePausePanel()
@@ -409,7 +409,7 @@ public class MenuTests : Scene, System.IDisposable
         Assert.True(AudioListener.pause);
     }
 
-    // ---- M10 ----
+    // ---- play button ----
 
     static prefs MenuWithBuyButton()
     {

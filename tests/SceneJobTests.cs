@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>M11-M15 and X1-X4: car select, saved poses, minimap, cameras, weather, keys, canister, money, helpers.</summary>
+/// <summary>Car select, saved poses, minimap, cameras, weather, keys, canister, money, helpers.</summary>
 public class SceneJobTests : Scene
 {
     /// <summary>Cars first, then the garage camera carrying the camera parts and RCCCarChange, as the scene holds them.</summary>

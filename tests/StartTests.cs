@@ -2,7 +2,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>M1: the first launch plays the intro and seeds the save.</summary>
+/// <summary>The first launch plays the intro and seeds the save.</summary>
 public class StartTests : Scene
 {
     [Fact]

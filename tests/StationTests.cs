@@ -2,7 +2,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>S1: refuelling a parked car from the tanker that the Kamaz or the Zil131 carries.</summary>
+/// <summary>Refuelling a parked car from the tanker that the Kamaz or the Zil131 carries.</summary>
 public class StationTests : Scene
 {
     Kamaz kamaz;

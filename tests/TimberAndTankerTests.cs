@@ -2,7 +2,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>D2 timber, D7 heavy haul TT-4 and D8 fuel-tanker delivery: the jobs that rest on the timber
+/// <summary>Timber, heavy haul TT-4 and fuel-tanker delivery: the jobs that rest on the timber
 /// trailer's and the cistern's codes and on the tanker job's card.</summary>
 public class TimberAndTankerTests : Scene
 {
@@ -23,7 +23,7 @@ public class TimberAndTankerTests : Scene
     }
 
     [Fact]
-    public void D2_TimberOnTheKrazWithItsTrailerPaysAtTheUnloadPoint()
+    public void TimberOnTheKrazWithItsTrailerPaysAtTheUnloadPoint()
     {
         Lesopilka depot = null;
         LesopilkaFinish unload = null;
@@ -50,7 +50,7 @@ public class TimberAndTankerTests : Scene
     }
 
     [Fact]
-    public void D2_TimberTrailerHitchesOnlyToADrivenTruckByItsTagAndFreesOnNo()
+    public void TimberTrailerHitchesOnlyToADrivenTruckByItsTagAndFreesOnNo()
     {
         Lesopilka depot = null;
         Ural4320 ural = null;
@@ -81,7 +81,7 @@ public class TimberAndTankerTests : Scene
     }
 
     [Fact]
-    public void D7_HeavyHaulNeedsTheKrazTimberTrailerAndPaysAtTheFinish()
+    public void HeavyHaulNeedsTheKrazTimberTrailerAndPaysAtTheFinish()
     {
         TT4 start = null;
         TT4Finish end = null;
@@ -104,7 +104,7 @@ public class TimberAndTankerTests : Scene
     }
 
     [Fact]
-    public void D8_TankerDeliveryPaysFullWithTheCisternAndLessWithout()
+    public void TankerDeliveryPaysFullWithTheCisternAndLessWithout()
     {
         Make<Weather>("Weather");
         var cistern = Trailer<TrailerCisterna>("Cistern");
@@ -140,7 +140,7 @@ public class TimberAndTankerTests : Scene
     }
 
     [Fact]
-    public void D8_KamazCardPaysOnlyTheKamaz()
+    public void KamazCardPaysOnlyTheKamaz()
     {
         var depot = Make<Benzovoz>();
         var finish = Make<BenzovozFinish>();

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>M16: the time trial and its finish fade. M5: the language and the localized texts.</summary>
+/// <summary>The time trial and its finish fade; the language and the localized texts.</summary>
 public class TrialAndTextTests : Scene, IDisposable
 {
     readonly string table = Path.Combine(Application.streamingAssetsPath, "Local.csv");
@@ -15,7 +15,7 @@ public class TrialAndTextTests : Scene, IDisposable
     public void Dispose() { File.WriteAllText(table, shipped); }
 
     [Fact]
-    public void M16_FinishStopsTheClockShowsTheMedalAndFadesTheScreen()
+    public void FinishStopsTheClockShowsTheMedalAndFadesTheScreen()
     {
         ObscuredPrefs.SetInt("valuta", 100);
         var timer = Make<TimerTurnir>();
@@ -61,7 +61,7 @@ public class TrialAndTextTests : Scene, IDisposable
     }
 
     [Fact]
-    public void M16_SlowLapPaysTheLastTierAndTheTestKeyFadesToo()
+    public void SlowLapPaysTheLastTierAndTheTestKeyFadesToo()
     {
         var timer = Make<TimerTurnir>();
         timer.f1 = 10; timer.f2 = 10; timer.f3 = 20; timer.valutared3 = 500;
@@ -84,7 +84,7 @@ public class TrialAndTextTests : Scene, IDisposable
     }
 
     [Fact]
-    public void M5_TextsComeInTheChosenLanguageAndMissingKeysAreRecorded()
+    public void TextsComeInTheChosenLanguageAndMissingKeysAreRecorded()
     {
         File.WriteAllText(table, "key;ru;en\nmenu_play;Играть;Play\nmenu_exit;Выход;Exit\n");
         var global = Make<GlobalVar>("Global");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>V1-V8: the car scripts (one scheme, tested through Gaz69) and the small vehicle parts.</summary>
+/// <summary>The car scripts (one scheme, tested through Gaz69) and the small vehicle parts.</summary>
 public class VehicleTests : Scene
 {
     static Texture Tex(GameObject go, string slot = "_MainTex") => go.GetComponent<Renderer>().material.GetTexture(slot);
@@ -18,7 +18,7 @@ public class VehicleTests : Scene
         return car;
     }
 
-    // ---- V1: the saved look ----
+    // ---- the saved look ----
 
     [Fact]
     public void CarShowsItsSavedLookAtStart()
@@ -89,7 +89,7 @@ public class VehicleTests : Scene
         Assert.Same(car.Tex2, Tex(car.Body));
     }
 
-    // ---- V2: fuel ----
+    // ---- fuel ----
 
     [Fact]
     public void RunningEngineBurnsFuelShowsTheGaugeWarnsAndStopsWhenEmpty()
@@ -161,7 +161,7 @@ public class VehicleTests : Scene
         Assert.True(car.DvorOff.activeSelf);
     }
 
-    // ---- V3: damage lamps and the free repair zone ----
+    // ---- damage lamps and the free repair zone ----
 
     [Fact]
     public void DamageLightsTheLampsAndTheRepairZoneClearsIt()
@@ -204,7 +204,7 @@ public class VehicleTests : Scene
         Assert.False(car.carController.repairNow);
     }
 
-    // ---- V4: surface ----
+    // ---- surface ----
 
     [Fact]
     public void SurfaceCapsSpeedAndDirtiesTheCar()
@@ -294,7 +294,7 @@ public class VehicleTests : Scene
         Assert.Equal(5, t150.carController.totalGears);
     }
 
-    // ---- V5: low range ----
+    // ---- low range ----
 
     [Fact]
     public void LowRangeGearSetsTorqueRevsAndGears()
@@ -316,7 +316,7 @@ public class VehicleTests : Scene
         Assert.Equal(5, car.carController.totalGears);
     }
 
-    // ---- V6: Maz500 loader, T-150 steering ----
+    // ---- Maz500 loader, T-150 steering ----
 
     [Fact]
     public void Maz500LoaderSwapsItsPartsAfterThreeSeconds()
@@ -374,7 +374,7 @@ public class VehicleTests : Scene
         Assert.False(t150.CharCon.enabled);
     }
 
-    // ---- V7: the service truck owns its station ----
+    // ---- the service truck owns its station ----
 
     [Fact]
     public void DrivenServiceTruckOwnsItsStationAndLeavingClearsIt()
@@ -402,7 +402,7 @@ public class VehicleTests : Scene
         Assert.Equal(0f, kamaz.fill3.zalit);
     }
 
-    // ---- V8: water, barrier, small parts ----
+    // ---- water, barrier, small parts ----
 
     [Fact]
     public void WaterDamagesTheCarUnlessItHasTheSnorkel()

@@ -2,11 +2,11 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Regression tests for the plain slips of issue 5, one per slip, named by the job it broke.</summary>
-public class SlipTests : Scene
+/// <summary>Faults once seen in the jobs, one test each.</summary>
+public class RegressionTests : Scene
 {
     [Fact]
-    public void S5_RepairTruckOpensTheKrazAndTheMtz82RepairByTheirOwnTags()
+    public void RepairTruckOpensTheKrazAndTheMtz82RepairByTheirOwnTags()
     {
         PlayerPrefs.SetFloat("damagecarC17", 700);
         PlayerPrefs.SetFloat("damagecarC18", 300);
@@ -28,7 +28,7 @@ public class SlipTests : Scene
     }
 
     [Fact]
-    public void V7_LeavingGaz66Uaz3303OrUral4320HidesTheRepairButtons()
+    public void LeavingGaz66Uaz3303OrUral4320HidesTheRepairButtons()
     {
         Make<Weather>("Weather");
         var gaz = Make<Gaz66>();
@@ -54,7 +54,7 @@ public class SlipTests : Scene
     }
 
     [Fact]
-    public void V1_G1_Zil157ShowsTheBodyChosenInItsGarage()
+    public void Zil157ShowsTheBodyChosenInItsGarage()
     {
         var garage = Make<CarT9>();
         Engine.Frame();
@@ -68,7 +68,7 @@ public class SlipTests : Scene
     }
 
     [Fact]
-    public void M3_ShadowsSavedOnShowTheShadowsOnMarkerAfterARestart()
+    public void ShadowsSavedOnShowTheShadowsOnMarkerAfterARestart()
     {
         var settings = Make<Settings>();
         Engine.Frame();
@@ -83,7 +83,7 @@ public class SlipTests : Scene
     }
 
     [Fact]
-    public void X4_LodShowsTheNearestModelWhenTheCameraStartsClose()
+    public void LodShowsTheNearestModelWhenTheCameraStartsClose()
     {
         var cam = new GameObject("Main Camera") { tag = "MainCamera" };
         cam.AddComponent<Camera>();
@@ -99,7 +99,7 @@ public class SlipTests : Scene
     }
 
     [Fact]
-    public void S4_StationPurchaseKeepsMoneyEarnedAfterItsStart()
+    public void StationPurchaseKeepsMoneyEarnedAfterItsStart()
     {
         ObscuredPrefs.SetInt("valuta", 1000);
         var station = Make<BenzovozCars>();

@@ -20,7 +20,7 @@ public class DirtColor : MonoBehaviour {
         {
             // Reading .material gives this renderer its own material instance, so only this object
             // turns dirty. The assignment repeats every frame while DirtInt is 1.
-            gameObject.GetComponent<Renderer>().material.mainTexture = (Texture)Color2;
+            gameObject.GetComponent<Renderer>().material.mainTexture = Color2;
         }
     }
 	

@@ -130,7 +130,7 @@ public class Minimap : MonoBehaviour
 	/// </summary>
 	public GameObject AddObject(Transform target, bool inBounds, int layer, string iconName, Color iconColor, float iconSize)
 	{
-		var newObject = (MinimapBlip)Instantiate(sample);
+		var newObject = Instantiate(sample);
 		// A clone takes the active state of sample, so this is needed when sample is kept
 		// inactive.
 		newObject.gameObject.SetActive(true);

@@ -95,16 +95,16 @@ public class RemontCars : MonoBehaviour {
     /// </summary>
     public void fAZS1()
     {
-        // The comparison is done on ints, so a balance exactly equal to the price is enough.
-        if ((int)this.valuta >= (int)this.valutared)
+        // A balance exactly equal to the price is enough.
+        if (valuta >= valutared)
         {
-            this.remontchasti = this.max_t;
-            this.valuta = (int)this.valuta - (int)this.valutared;
+            remontchasti = max_t;
+            valuta = valuta - valutared;
             // The currency goes under the shared key "valuta", while the stock goes under this
             // station's own kungName key. Both are written together so they stay consistent after
             // a restart.
-            ObscuredPrefs.SetInt("valuta", this.valuta);
-            ObscuredPrefs.SetFloat(this.kungName, this.remontchasti);
+            ObscuredPrefs.SetInt("valuta", valuta);
+            ObscuredPrefs.SetFloat(kungName, remontchasti);
         }
     }
 

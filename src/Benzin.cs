@@ -34,8 +34,8 @@ public class Benzin : MonoBehaviour
 					Pouse.gameObject.active=true;
 		}
 
-		if (benz > 100) {
-						benz = 100;
+		if (benz > maxbenz) {
+						benz = maxbenz;
 				}
 
 	}

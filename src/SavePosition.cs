@@ -441,61 +441,60 @@ public class SavePosition : MonoBehaviour
 
 
             // Trailer keys put a 0 before the index, as in "PosX03" or "PosX010". This keeps them
-            // apart from the car keys "PosX3" and "PosX10", which use the same numbers. The "18_"
-            // in these local names is not part of any key.
-            Vector3 pos18_3 = new Vector3(PlayerPrefs.GetFloat("PosX03"), PlayerPrefs.GetFloat("PosY03"), PlayerPrefs.GetFloat("PosZ03"));
-            Vector3 ang18_3 = new Vector3(PlayerPrefs.GetFloat("AngX03"), PlayerPrefs.GetFloat("AngY03"), 0.0f);
-            CurrentPricepPosition3.position = pos18_3;
-            CurrentPricepPosition3.eulerAngles = ang18_3;
+            // apart from the car keys "PosX3" and "PosX10", which use the same numbers.
+            Vector3 posPricep3 = new Vector3(PlayerPrefs.GetFloat("PosX03"), PlayerPrefs.GetFloat("PosY03"), PlayerPrefs.GetFloat("PosZ03"));
+            Vector3 angPricep3 = new Vector3(PlayerPrefs.GetFloat("AngX03"), PlayerPrefs.GetFloat("AngY03"), 0.0f);
+            CurrentPricepPosition3.position = posPricep3;
+            CurrentPricepPosition3.eulerAngles = angPricep3;
 
 
 
-            Vector3 pos18_4 = new Vector3(PlayerPrefs.GetFloat("PosX04"), PlayerPrefs.GetFloat("PosY04"), PlayerPrefs.GetFloat("PosZ04"));
-            Vector3 ang18_4 = new Vector3(PlayerPrefs.GetFloat("AngX04"), PlayerPrefs.GetFloat("AngY04"), 0.0f);
-            CurrentPricepPosition4.position = pos18_4;
-            CurrentPricepPosition4.eulerAngles = ang18_4;
-
-
-
-
-
-            Vector3 pos18_5 = new Vector3(PlayerPrefs.GetFloat("PosX05"), PlayerPrefs.GetFloat("PosY05"), PlayerPrefs.GetFloat("PosZ05"));
-            Vector3 ang18_5 = new Vector3(PlayerPrefs.GetFloat("AngX05"), PlayerPrefs.GetFloat("AngY05"), 0.0f);
-            CurrentPricepPosition5.position = pos18_5;
-            CurrentPricepPosition5.eulerAngles = ang18_5;
-
-
-
-            Vector3 pos18_6 = new Vector3(PlayerPrefs.GetFloat("PosX06"), PlayerPrefs.GetFloat("PosY06"), PlayerPrefs.GetFloat("PosZ06"));
-            Vector3 ang18_6 = new Vector3(PlayerPrefs.GetFloat("AngX06"), PlayerPrefs.GetFloat("AngY06"), 0.0f);
-            CurrentPricepPosition6.position = pos18_6;
-            CurrentPricepPosition6.eulerAngles = ang18_6;
+            Vector3 posPricep4 = new Vector3(PlayerPrefs.GetFloat("PosX04"), PlayerPrefs.GetFloat("PosY04"), PlayerPrefs.GetFloat("PosZ04"));
+            Vector3 angPricep4 = new Vector3(PlayerPrefs.GetFloat("AngX04"), PlayerPrefs.GetFloat("AngY04"), 0.0f);
+            CurrentPricepPosition4.position = posPricep4;
+            CurrentPricepPosition4.eulerAngles = angPricep4;
 
 
 
 
 
-            Vector3 pos18_7 = new Vector3(PlayerPrefs.GetFloat("PosX07"), PlayerPrefs.GetFloat("PosY07"), PlayerPrefs.GetFloat("PosZ07"));
-            Vector3 ang18_7 = new Vector3(PlayerPrefs.GetFloat("AngX07"), PlayerPrefs.GetFloat("AngY07"), 0.0f);
-            CurrentPricepPosition7.position = pos18_7;
-            CurrentPricepPosition7.eulerAngles = ang18_7;
+            Vector3 posPricep5 = new Vector3(PlayerPrefs.GetFloat("PosX05"), PlayerPrefs.GetFloat("PosY05"), PlayerPrefs.GetFloat("PosZ05"));
+            Vector3 angPricep5 = new Vector3(PlayerPrefs.GetFloat("AngX05"), PlayerPrefs.GetFloat("AngY05"), 0.0f);
+            CurrentPricepPosition5.position = posPricep5;
+            CurrentPricepPosition5.eulerAngles = angPricep5;
+
+
+
+            Vector3 posPricep6 = new Vector3(PlayerPrefs.GetFloat("PosX06"), PlayerPrefs.GetFloat("PosY06"), PlayerPrefs.GetFloat("PosZ06"));
+            Vector3 angPricep6 = new Vector3(PlayerPrefs.GetFloat("AngX06"), PlayerPrefs.GetFloat("AngY06"), 0.0f);
+            CurrentPricepPosition6.position = posPricep6;
+            CurrentPricepPosition6.eulerAngles = angPricep6;
 
 
 
 
 
-            Vector3 pos18_8 = new Vector3(PlayerPrefs.GetFloat("PosX08"), PlayerPrefs.GetFloat("PosY08"), PlayerPrefs.GetFloat("PosZ08"));
-            Vector3 ang18_8 = new Vector3(PlayerPrefs.GetFloat("AngX08"), PlayerPrefs.GetFloat("AngY08"), 0.0f);
-            CurrentPricepPosition8.position = pos18_8;
-            CurrentPricepPosition8.eulerAngles = ang18_8;
+            Vector3 posPricep7 = new Vector3(PlayerPrefs.GetFloat("PosX07"), PlayerPrefs.GetFloat("PosY07"), PlayerPrefs.GetFloat("PosZ07"));
+            Vector3 angPricep7 = new Vector3(PlayerPrefs.GetFloat("AngX07"), PlayerPrefs.GetFloat("AngY07"), 0.0f);
+            CurrentPricepPosition7.position = posPricep7;
+            CurrentPricepPosition7.eulerAngles = angPricep7;
 
 
 
 
-            Vector3 pos18_9 = new Vector3(PlayerPrefs.GetFloat("PosX09"), PlayerPrefs.GetFloat("PosY09"), PlayerPrefs.GetFloat("PosZ09"));
-            Vector3 ang18_9 = new Vector3(PlayerPrefs.GetFloat("AngX09"), PlayerPrefs.GetFloat("AngY09"), 0.0f);
-            CurrentPricepPosition9.position = pos18_9;
-            CurrentPricepPosition9.eulerAngles = ang18_9;
+
+            Vector3 posPricep8 = new Vector3(PlayerPrefs.GetFloat("PosX08"), PlayerPrefs.GetFloat("PosY08"), PlayerPrefs.GetFloat("PosZ08"));
+            Vector3 angPricep8 = new Vector3(PlayerPrefs.GetFloat("AngX08"), PlayerPrefs.GetFloat("AngY08"), 0.0f);
+            CurrentPricepPosition8.position = posPricep8;
+            CurrentPricepPosition8.eulerAngles = angPricep8;
+
+
+
+
+            Vector3 posPricep9 = new Vector3(PlayerPrefs.GetFloat("PosX09"), PlayerPrefs.GetFloat("PosY09"), PlayerPrefs.GetFloat("PosZ09"));
+            Vector3 angPricep9 = new Vector3(PlayerPrefs.GetFloat("AngX09"), PlayerPrefs.GetFloat("AngY09"), 0.0f);
+            CurrentPricepPosition9.position = posPricep9;
+            CurrentPricepPosition9.eulerAngles = angPricep9;
 
 
 
@@ -503,18 +502,18 @@ public class SavePosition : MonoBehaviour
 
             // "PosX010" is the trailer-10 key and "PosX10" is the car-10 key. Dropping the leading
             // 0 would make trailer 10 and car 10 share one saved slot.
-            Vector3 pos18_10 = new Vector3(PlayerPrefs.GetFloat("PosX010"), PlayerPrefs.GetFloat("PosY010"), PlayerPrefs.GetFloat("PosZ010"));
-            Vector3 ang18_10 = new Vector3(PlayerPrefs.GetFloat("AngX010"), PlayerPrefs.GetFloat("AngY010"), 0.0f);
-            CurrentPricepPosition10.position = pos18_10;
-            CurrentPricepPosition10.eulerAngles = ang18_10;
+            Vector3 posPricep10 = new Vector3(PlayerPrefs.GetFloat("PosX010"), PlayerPrefs.GetFloat("PosY010"), PlayerPrefs.GetFloat("PosZ010"));
+            Vector3 angPricep10 = new Vector3(PlayerPrefs.GetFloat("AngX010"), PlayerPrefs.GetFloat("AngY010"), 0.0f);
+            CurrentPricepPosition10.position = posPricep10;
+            CurrentPricepPosition10.eulerAngles = angPricep10;
 
 
 
 
-            Vector3 pos18_11 = new Vector3(PlayerPrefs.GetFloat("PosX011"), PlayerPrefs.GetFloat("PosY011"), PlayerPrefs.GetFloat("PosZ011"));
-            Vector3 ang18_11 = new Vector3(PlayerPrefs.GetFloat("AngX011"), PlayerPrefs.GetFloat("AngY011"), 0.0f);
-            CurrentPricepPosition11.position = pos18_11;
-            CurrentPricepPosition11.eulerAngles = ang18_11;
+            Vector3 posPricep11 = new Vector3(PlayerPrefs.GetFloat("PosX011"), PlayerPrefs.GetFloat("PosY011"), PlayerPrefs.GetFloat("PosZ011"));
+            Vector3 angPricep11 = new Vector3(PlayerPrefs.GetFloat("AngX011"), PlayerPrefs.GetFloat("AngY011"), 0.0f);
+            CurrentPricepPosition11.position = posPricep11;
+            CurrentPricepPosition11.eulerAngles = angPricep11;
         }
 
 		
@@ -549,7 +548,7 @@ public class SavePosition : MonoBehaviour
 
 
         timer += Time.deltaTime;
-        // Saves run on a fixed interval rather than every frame, because each save writes 76 float
+        // Saves run on a fixed interval rather than every frame, because each save writes 145 float
         // keys and one int. The timer is set back to zero instead of having 5 taken off, so any
         // overshoot is dropped. For example, a frame that ends at 5.03 s starts the next interval
         // from 0, so saves come slightly more than 5 seconds apart.

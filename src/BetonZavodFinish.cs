@@ -58,8 +58,8 @@ public class BetonZavodFinish : MonoBehaviour {
             scepka.gameObject.SetActive(true);
 
         }
-        // Card 1 can come from either trailer. Only one trailer should report status 1, or both
-        // branches would run and pay twice in one entry.
+        // Card 1 can come from either trailer. The branch that pays first clears the card, so one
+        // entry pays once.
         if (other.gameObject.tag == "Car16" && careerskript.card == 1 && careerskript.statust4.trailerzilstatus == 1)
         {
             beton1.gameObject.SetActive(false);

@@ -916,10 +916,9 @@ public class CARsetGlobal : MonoBehaviour
         //pour selectionner les couleurs des panels
 		if (GameObject.Find("Global").GetComponent<GlobalVar>().panel == 0)
 		{
-			// The panel section runs after all the car blocks. Its active changes therefore
-			// override the inactive state given to any panel that was scheduled for destruction
-			// above. That destruction still happens at the end of the frame, whatever active value
-			// is set here.
+			// The panel section runs after all the car blocks, which never destroy the chosen
+			// panel. Any other panel is hidden here and, if a car block scheduled it, destroyed at
+			// the end of the frame.
 			car1panel.gameObject.active = true;
 		}
 		else

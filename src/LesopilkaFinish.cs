@@ -5,8 +5,8 @@ using UnityEngine.SocialPlatforms;
 using System;
 
 /// <summary>
-/// Timber unload point. It pays only when the tag, card and trailer status all match the job
-/// started at Lesopilka.
+/// Timber unload point. It pays when the tag and card match the job started at Lesopilka; some
+/// jobs pay valutared2 instead of valutared when their trailer is hitched.
 /// </summary>
 public class LesopilkaFinish : MonoBehaviour
 {

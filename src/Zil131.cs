@@ -132,7 +132,7 @@ public class Zil131 : MonoBehaviour {
 			benzskript.gameObject.SetActive(true);
 			fill1.thiscar = true;
 			ponishB.gameObject.SetActive (true);
-			// Looks the weather object up by name every frame; state 2 turns the lights on.
+			// Looks the weather object up by name every frame; state 2 turns the wipers on.
 			if (GameObject.Find("Weather").GetComponent<Weather>().state == 2) {
 				
 				DvorOn.gameObject.SetActive (true);

@@ -86,7 +86,7 @@ public class RCC_PhotonDemo : MonoBehaviour {
 
         // The prefab must exist under Resources/Vehicles/Photon with the same name as the array
         // entry. It spawns one unit up, above the saved point.
-        GameObject newVehicle = (GameObject)PhotonNetwork.Instantiate("Vehicles/Photon/" + selectableVehicles[selectedCarIndex].gameObject.name, spawnPosition + Vector3.up, spawnRotation, 0);
+        GameObject newVehicle = PhotonNetwork.Instantiate("Vehicles/Photon/" + selectableVehicles[selectedCarIndex].gameObject.name, spawnPosition + Vector3.up, spawnRotation, 0);
         // Marks the new car as the local one, so the next Spawn finds and replaces it.
         newVehicle.GetComponent<RCCCarControllerV2>().canControl = true;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Script for this vehicle under keys ending in C19; like the others, it also turns CharCon on and
+/// Script for this vehicle under keys ending in C19, like the others; it also turns CharCon on and
 /// off with the engine.
 /// </summary>
 public class T150 : MonoBehaviour

@@ -47,8 +47,8 @@ public class Fill3 : MonoBehaviour {
     public Zil157 car19;
     public Gaz2752 car20;
     /// <summary>
-    /// Fuel missing from the vehicle that last entered, as bak minus its current fuel. Set on entry
-    /// and cleared only by Exit. The Fill methods add this snapshot, not a fresh difference.
+    /// Fuel missing from the vehicle that last entered, as bak minus its current fuel. Set on entry,
+    /// lowered by what each Fill method adds (a full fill sets it to 0), and cleared by Exit.
     /// </summary>
     public float zalit;
     public GameObject textz;

@@ -21,8 +21,8 @@ public class Garage2 : MonoBehaviour
     {
         
 
-        // SpawnCarPanel only reacts to 1 to 7 and 20. The numbers written here (8 and 10 to 16)
-        // open this window but show no car or panel in that scene.
+        // The numbers written here (8 and 10 to 16) are the ones SpawnCarPanel2 shows in the
+        // garage scene; SpawnCarPanel shows Garage1's 1 to 7 and 20.
         if (other.gameObject.tag == "Car10")
         {
             PlayerPrefs.SetInt("cargarage", 10);

@@ -108,8 +108,8 @@ public class TrailerKamaz : MonoBehaviour
 
 
     /// <summary>
-    /// Status tracks whether the connected truck can be controlled. Unlike the other trailers,
-    /// buttTruck is not re-enabled here.
+    /// Status tracks whether the connected truck can be controlled. Unlike TrailerCisterna and
+    /// RCCLesTrailer, buttTruck is not re-enabled here.
     /// </summary>
     void Update()
     {
